@@ -1,0 +1,24 @@
+using System.Windows.Controls;
+using System.Windows;
+using Renvenia.RenveniaGrafikBibliothek;
+
+namespace Ressorcen
+{
+    /// <summary>
+    /// A button that shows an InfoBitmap as its content.
+    /// </summary>
+    public class DetailBildGeberButton : RenveniaButtonElement
+    {
+        public DetailBildGeberButton()
+        {
+            // The icon is added while the button is being built, so every instance has it.
+            this.ZeichneBitmap();
+        }
+
+        private void ZeichneBitmap()
+        {
+            InfoBitmap b = new InfoBitmap();
+            this.Add(b);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace Ressorcen
+{
+    public partial class RunBitmap : UserControl
+    {
+        /// <summary>
+        /// Static run picture with no properties; it shows only its XAML.
+        /// </summary>
+        public RunBitmap()
+        {
+            InitializeComponent();
+        }
+    }
+}
