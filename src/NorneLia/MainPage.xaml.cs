@@ -89,7 +89,7 @@ namespace NorneLia
             Size mainSize = this.DesiredSize;
 
             // Get the current size of the app's page area.
-            Content pageContent = Application.Current.Host.Content;
+            System.Windows.Interop.Content pageContent = Application.Current.Host.Content;
 
             // Example: page area 1600x900 and layout 800x600 give xScale 2.0 and yScale 1.5; the
             // smaller value 1.5 is used so the whole layout stays visible without distortion.

@@ -1,5 +1,5 @@
 using Renvenia.RenveniaBasics;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 namespace Renvenia.Historie
 {

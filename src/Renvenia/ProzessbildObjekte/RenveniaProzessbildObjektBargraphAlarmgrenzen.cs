@@ -6,7 +6,7 @@ using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaGrafikBibliothek;
 using Renvenia.Converter;
 using Extern.RenveniaDiconTouchKonfigSystemIO;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 using Extern.Zugriffsfunktionen;
 
 namespace Renvenia.ProzessbildObjekte

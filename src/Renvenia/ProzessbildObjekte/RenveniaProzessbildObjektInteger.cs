@@ -4,7 +4,7 @@ using System.Windows.Media;
 using Renvenia.RenveniaGrafikBibliothek;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDebugBridge;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 namespace Renvenia.ProzessbildObjekte
 {

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaGrafikBibliothek;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 namespace Renvenia.ProzessbildObjekte
 {

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Renvenia.RenveniaBasics;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 using Renvenia.RenveniaGrafikBibliothek;
 
 namespace Renvenia.ProzessbildObjekte

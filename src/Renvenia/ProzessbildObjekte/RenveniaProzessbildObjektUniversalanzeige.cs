@@ -6,7 +6,7 @@ using System.Windows.Media;
 using Renvenia.RenveniaGrafikBibliothek;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDebugBridge;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 using Renvenia.RenveniaDatenbank;
 using Extern.Zugriffsfunktionen;
 using Renvenia.Converter;

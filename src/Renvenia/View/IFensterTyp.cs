@@ -1,4 +1,4 @@
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 namespace Renvenia.View {
     /// <summary>

@@ -8,7 +8,7 @@ using Renvenia.Utils;
 using Renvenia.Model;
 using Renvenia.Command;
 using Renvenia.ViewModel;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 namespace Renvenia.View
 {

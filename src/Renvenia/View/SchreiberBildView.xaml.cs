@@ -6,8 +6,8 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Renvenia.ViewModel;
 using Renvenia.Navigation;
-using Renvenia.Historie.RenveniaHistorieZoom;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Renvenia.Historie.RenveniaHistorieZoom;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 namespace Renvenia.View
 {

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using System.Windows.Media.Animation;
-using Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
+using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 using Renvenia.ViewModel;
 using Renvenia.Command;
 using System.Threading;

@@ -14,7 +14,7 @@ using Renvenia.Command;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaKommunikation;
 using Renvenia.Model;
-using Renvenia.Ressorcen;
+using Ressorcen;
 
 namespace Renvenia.ViewModel
 {

@@ -46,7 +46,7 @@ namespace Renvenia.ViewModel
         /// <summary>
         /// Die Breite, die der Analogschreiber im Schreiberbild einnimmt
         /// </summary>
-        private readonly Double m_BreiteRegistrierungSkala = new Renvenia.Ressorcen.RegistrierungSkala().Width;
+        private readonly Double m_BreiteRegistrierungSkala = new Ressorcen.RegistrierungSkala().Width;
 
         /// <summary>
         /// Starts at the same row as TimeLineDefaultZeile.

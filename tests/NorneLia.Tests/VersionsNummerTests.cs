@@ -1,0 +1,19 @@
+using Renvenia.RenveniaBasics;
+using Xunit;
+
+namespace NorneLia.Tests
+{
+    public class VersionsNummerTests
+    {
+        [Fact]
+        public void VersionString_IsReadIntoItsFields()
+        {
+            RenveniaVersionsNummer nummer = new RenveniaVersionsNummer("703.02.05-001");
+
+            Assert.Equal(703, nummer.GeraeteIdNummer);
+            Assert.Equal(2, nummer.KompatibilitaetsIndex);
+            Assert.Equal(5, nummer.SoftwareversionsIndex);
+            Assert.Equal(1, nummer.SoftwareindexTestversion);
+        }
+    }
+}
