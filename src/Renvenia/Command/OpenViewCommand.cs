@@ -43,7 +43,7 @@ namespace Renvenia.Command
 				{
 					// Der "ZU-Knopf" und alle Debug-Elemente werden hier gewhitelistet
 					// und nicht automatisch weggeräumt.
-					if ((x.Name != "IsostoreLoeschenButton")
+					if ((x.Name != "isoStoreLoeschenButton")
 					 && (x.Name != "RenveniaDebugFenster")
 					 && (x.Name != "assemblyData"))
 						lListChildrenToRemove.Add(x);

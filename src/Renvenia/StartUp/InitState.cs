@@ -175,7 +175,7 @@ namespace Renvenia.StartUp
 
         private static void EnableDebugWindow()
         {
-            object[] objectArray = (object[])((MainPage)Application.Current.RootVisual).RenveniaDebugFenster.Resources.Values;
+            object[] objectArray = new System.Collections.ArrayList(((MainPage)Application.Current.RootVisual).RenveniaDebugFenster.Resources.Values).ToArray();
             RenveniaDebugViewModel model = (RenveniaDebugViewModel)objectArray[0];
             model.DebugModel.Visibility = Visibility.Visible;
         }
