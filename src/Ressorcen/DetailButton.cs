@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Renvenia.RenveniaGrafikBibliothek;
-using Renvenia.SimplePropertyGrid;
 using System.Windows.Markup;
 
 namespace Ressorcen

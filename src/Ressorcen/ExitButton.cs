@@ -5,7 +5,6 @@ using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Renvenia.RenveniaGrafikBibliothek;
-using Renvenia.CustomControls;
 
 namespace Ressorcen
 {

@@ -4,7 +4,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Renvenia.RenveniaGrafikBibliothek;
 using System.Windows.Browser;
-using Renvenia.DatenVerwaltung.Kommunikation;
 
 namespace Ressorcen
 {
