@@ -7,7 +7,6 @@ using System.Windows.Media.Animation;
 using Extern.RenveniaDiconTouchKonfigSystemIO;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
-using Renvenia.RenveniaGrafikBibliothek;
 
 namespace Extern.Zugriffsfunktionen
 {
@@ -15,7 +14,7 @@ namespace Extern.Zugriffsfunktionen
     /// Reads localized operator texts, function and structure headers, static channel texts and
     /// unit names from the device data store through the data-watcher singleton.
     /// </summary>
-    public static class HandleTexte
+    public static partial class HandleTexte
     {
         /// <summary>
         /// Zugriff auf archivierte Bedientexte

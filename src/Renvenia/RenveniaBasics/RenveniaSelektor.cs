@@ -1,7 +1,6 @@
 using System;
 
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaGrafikBibliothek;
 
 namespace Renvenia.RenveniaBasics
 {
