@@ -15,5 +15,14 @@ namespace NorneLia.Tests
             Assert.Equal(5, nummer.SoftwareversionsIndex);
             Assert.Equal(1, nummer.SoftwareindexTestversion);
         }
+
+        [Fact]
+        public void UnreadableVersionString_GivesTheInvalidNumber()
+        {
+            RenveniaVersionsNummer nummer = new RenveniaVersionsNummer("V1.2");
+
+            Assert.True(nummer == new RenveniaVersionsNummer());
+            Assert.Equal("000.00.00", nummer.FullVersionString);
+        }
     }
 }
