@@ -30,7 +30,8 @@
 // 5. History: GET /UE/history.xml?group=G&num=N&id=K&time=T&zoom=Z&cursor=C answers <Job-ID>n</Job-ID>;
 //    GET /UE/pollhist.xml?Job-ID=n answers a first line <State>ready</State> (<State>Job-Id wrong</State>
 //    for an unknown n), then the rows of group G from Historie/gruppeG.xml (<Gruppe .../>, <Analog .../>,
-//    <Binaer .../>, the columns the program's history parser reads).
+//    <Binaer .../>, the columns the program's history parser reads; newest row first). Zeitpunkt is in
+//    seconds since 01.01.2000 (RenveniaDatumUhrzeit.RenveniaZeitbasis), time= is JJJJMMDDHHMMSS.
 // 6. Info package: UE/getInfoPaket.xml. Its modulSWVersion (GGG.KK.SS) agrees with the program's
 //    KompatibleGeraeteVersion.xml and assembly version: same device id GGG, compatibility index KK not
 //    below the program's.
