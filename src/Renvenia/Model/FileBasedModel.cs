@@ -1,13 +1,11 @@
 using System;
 using System.Windows;
 using System.ComponentModel;
-using Renvenia.RenveniaAblaufLogik.AblaufElemente;
 using Renvenia.RenveniaDatenbank;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaKommunikation;
 using System.Collections.Generic;
 using Renvenia.RenveniaDebugBridge;
-using Renvenia.RenveniaDicon.ParameterManager;
  
 namespace Renvenia.Model
 {

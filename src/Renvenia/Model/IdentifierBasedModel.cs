@@ -1,4 +1,3 @@
-using Renvenia.Basics;
 using System.Collections.Generic;
 using System;
 using System.ComponentModel;

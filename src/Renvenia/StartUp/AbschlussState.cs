@@ -2,7 +2,6 @@ using Renvenia.RenveniaDebugBridge;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDienste;
 using System.Diagnostics;
-using Renvenia.RenveniaUeberwachungstabellen;
 
 namespace Renvenia.StartUp
 {
