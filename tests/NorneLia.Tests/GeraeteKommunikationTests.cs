@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using DiconTouch;
+using Extern.Zugriffsfunktionen;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
 using Renvenia.RenveniaKommunikation;
@@ -12,36 +13,79 @@ using Xunit;
 
 namespace NorneLia.Tests
 {
+    /// <summary>
+    /// The tests against the device stand-in share the layer, the module table and the value store, and
+    /// read KompatibleGeraeteVersion.xml from the current directory: they run alone, one after another.
+    /// </summary>
     [CollectionDefinition("Geraet", DisableParallelization = true)]
     public class GeraetSammlung
     {
     }
 
     /// <summary>
-    /// The communication layer and the value store against the device stand-in on a free loopback port.
+    /// What InitState sets up: the layer's two threads (once per test process) and the device module at
+    /// the stand-in's address; each test starts the stand-in on a free loopback port.
     /// </summary>
-    [Collection("Geraet")]
-    public class GeraeteKommunikationTests : IDisposable
+    internal static class GeraeteUmgebung
     {
-        private readonly Geraet m_Geraet;
-        private readonly Uri m_Adresse;
-
-        static GeraeteKommunikationTests()
+        static GeraeteUmgebung()
         {
-            // The layer's two threads run once per test process, as InitState starts them.
             RenveniaKommunikationsVerwaltung verwaltung = new RenveniaKommunikationsVerwaltung();
             new Thread(verwaltung.WorkThreat) { IsBackground = true }.Start();
             new Thread(new RenveniaKommunikationEthernet(verwaltung).WorkThreat) { IsBackground = true }.Start();
         }
 
-        public GeraeteKommunikationTests()
+        /// <summary>
+        /// Starts the stand-in on its data folder (default: Daten/ of the stand-in) and enters it as the device module.
+        /// </summary>
+        internal static Geraet Starten(string datenordner = null)
         {
-            int port = FreierPort();
-            m_Geraet = new Geraet(port, Path.Combine(AppContext.BaseDirectory, "Daten"));
-            m_Adresse = new Uri("http://127.0.0.1:" + port + "/");
-            ModulEintragen(m_Adresse);
+            Environment.CurrentDirectory = AppContext.BaseDirectory;
             RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz().DatenbankLoeschen();
+            int port = FreierPort();
+            Geraet geraet = new Geraet(port, datenordner ?? Path.Combine(AppContext.BaseDirectory, "Daten"));
+            ModulEintragen(port);
+            return geraet;
         }
+
+        /// <summary>
+        /// The device module at the given loopback port, as InitState enters it.
+        /// </summary>
+        internal static void ModulEintragen(int port)
+        {
+            RenveniaModul modul = new RenveniaModul(2, 703571, "", new Uri("http://127.0.0.1:" + port + "/"), 2, 5, DiconZugriffsfunktionen.isDiconProzesswert);
+            RenveniaModultabelle.Instance.rebuildList(new LinkedList<RenveniaModul>(new[] { modul }));
+        }
+
+        internal static int FreierPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        internal static bool Warten(Func<bool> bedingung)
+        {
+            DateTime ende = DateTime.Now.AddSeconds(10);
+            while (!bedingung())
+            {
+                if (DateTime.Now > ende)
+                    return false;
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The communication layer and the value store against the device stand-in.
+    /// </summary>
+    [Collection("Geraet")]
+    public class GeraeteKommunikationTests : IDisposable
+    {
+        private readonly Geraet m_Geraet = GeraeteUmgebung.Starten();
 
         public void Dispose()
         {
@@ -58,7 +102,7 @@ namespace NorneLia.Tests
             Assert.False(paar.WertIstGueltig);
             Assert.Equal(DateTime.MinValue, paar.Stempel.Stempel);
 
-            Assert.True(Warten(() => { RenveniaDatenWaechterSingleton.Instance.LeseId(paar); return paar.WertIstGueltig; }));
+            Assert.True(GeraeteUmgebung.Warten(() => { RenveniaDatenWaechterSingleton.Instance.LeseId(paar); return paar.WertIstGueltig; }));
             Assert.Equal("20240101000000", paar.Wert);
             Assert.NotEqual(DateTime.MinValue, paar.Stempel.Stempel);
         }
@@ -71,7 +115,7 @@ namespace NorneLia.Tests
             RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
             auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.DatenWerdenVerarbeitet;
 
-            Assert.True(Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Fertig));
+            Assert.True(GeraeteUmgebung.Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Fertig));
             Assert.Equal(RenveniaKommunikationsAuftrag.Fehler.Kein, auftrag.AuftragsFehler);
             Assert.Contains("symbol=\"4\" desc=\"Alarm 1", new StreamReader(auftrag.ioStream).ReadToEnd());
         }
@@ -79,7 +123,7 @@ namespace NorneLia.Tests
         [Fact]
         public void NoDevice_JobEndsWithTimeOutAndIsReported()
         {
-            ModulEintragen(new Uri("http://127.0.0.1:" + FreierPort() + "/"));
+            GeraeteUmgebung.ModulEintragen(GeraeteUmgebung.FreierPort());
             List<RenveniaKommunikationsFehler> fehler = new List<RenveniaKommunikationsFehler>();
             RenveniaKommunikationEthernet.GetSchnittstelle.InstanzKommunikationEthernet.OnRenveniaKommunikationsfehler += (sender, f) => fehler.Add(f);
             RenveniaKommunikationsAuftragString auftrag = new RenveniaKommunikationsAuftragString(null, null, 2);
@@ -87,35 +131,9 @@ namespace NorneLia.Tests
             RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
             auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.akt;
 
-            Assert.True(Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.fin));
+            Assert.True(GeraeteUmgebung.Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.fin));
             Assert.Equal(RenveniaKommunikationsAuftrag.Fehler.TimeOut, auftrag.AuftragsFehler);
             Assert.Same(auftrag, Assert.Single(fehler).FehlerhafterAuftrag);
-        }
-
-        private static void ModulEintragen(Uri adresse)
-        {
-            RenveniaModultabelle.Instance.rebuildList(new LinkedList<RenveniaModul>(new[] { new RenveniaModul(2, 703571, "", adresse, 2, 5, id => false) }));
-        }
-
-        private static int FreierPort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static bool Warten(Func<bool> bedingung)
-        {
-            DateTime ende = DateTime.Now.AddSeconds(10);
-            while (!bedingung())
-            {
-                if (DateTime.Now > ende)
-                    return false;
-                Thread.Sleep(20);
-            }
-            return true;
         }
     }
 }
