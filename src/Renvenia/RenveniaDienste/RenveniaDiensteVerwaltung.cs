@@ -29,7 +29,7 @@ namespace Renvenia.RenveniaDienste
 		/// </summary>
 		private RenveniaDiensteVerwaltung()
 		{
-			Thread thread = new Thread(new ThreadStart(WorkThreat)) { Name = "DiensteVerwaltung" };
+			Thread thread = new Thread(new ThreadStart(WorkThreat)) { Name = "DiensteVerwaltung", IsBackground = true };
 			thread.Start();
 			Logger.Trace("HintergrundDienste gestartet...");
 		}
