@@ -107,17 +107,42 @@ namespace NorneLia.Tests
             Assert.NotEqual(DateTime.MinValue, paar.Stempel.Stempel);
         }
 
-        [Fact]
-        public void FileJob_AlarmListArrives()
+        [Theory]
+        [InlineData("alarmlist.xml", "symbol=\"4\" desc=\"Alarm 1")]
+        [InlineData("../FS/BEDBILD/BMP1.GIF", "GIF89a")]
+        public void FileJob_Arrives(string dateiName, string inhalt)
         {
-            RenveniaKommunikationsAuftragXmlFile auftrag = new RenveniaKommunikationsAuftragXmlFile(this, this, 2, true);
-            auftrag.PushFileName("alarmlist.xml");
-            RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
-            auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.DatenWerdenVerarbeitet;
+            RenveniaKommunikationsAuftragXmlFile auftrag = DateiHolen(dateiName);
 
-            Assert.True(GeraeteUmgebung.Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Fertig));
             Assert.Equal(RenveniaKommunikationsAuftrag.Fehler.Kein, auftrag.AuftragsFehler);
-            Assert.Contains("symbol=\"4\" desc=\"Alarm 1", new StreamReader(auftrag.ioStream).ReadToEnd());
+            Assert.Contains(inhalt, new StreamReader(auftrag.ioStream).ReadToEnd());
+        }
+
+        [Fact]
+        public void ProcessScreenFile_IsReadIntoTheStore()
+        {
+            RenveniaKommunikationsAuftragXmlFile auftrag = DateiHolen("process_c00_02.xml");
+            RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz().SchreibeStream(auftrag.ioStream, 2);
+
+            RenveniaIdWertPaar paar = new RenveniaIdWertPaar(2, 32, 0, 4, 0);
+            RenveniaDatenWaechterSingleton.Instance.LeseId(paar);
+            Assert.True(paar.WertIstGueltig);
+            Assert.Equal("Prozessbild 1", paar.Wert);
+        }
+
+        [Fact]
+        public void IdentifierJob_GoesOnToBeendetWithItsValueInTheStore()
+        {
+            // The connection probe waits for Beendet before it sends the next one.
+            RenveniaKommunikationsAuftragIdentifier auftrag = new RenveniaKommunikationsAuftragIdentifier(this, this, 2);
+            auftrag.PushId(new RenveniaIdWertPaar(2, 0, 0, 0, 0));
+            RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
+            auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Gestartet;
+
+            Assert.True(GeraeteUmgebung.Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Beendet));
+            RenveniaIdWertPaar paar = new RenveniaIdWertPaar(2, 0, 0, 0, 0);
+            RenveniaDatenWaechterSingleton.Instance.LeseId(paar);
+            Assert.Equal("1", paar.Wert);
         }
 
         [Fact]
@@ -134,6 +159,19 @@ namespace NorneLia.Tests
             Assert.True(GeraeteUmgebung.Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.fin));
             Assert.Equal(RenveniaKommunikationsAuftrag.Fehler.TimeOut, auftrag.AuftragsFehler);
             Assert.Same(auftrag, Assert.Single(fehler).FehlerhafterAuftrag);
+        }
+
+        /// <summary>
+        /// A file job as FileBasedModel sends it, answered.
+        /// </summary>
+        private RenveniaKommunikationsAuftragXmlFile DateiHolen(string dateiName)
+        {
+            RenveniaKommunikationsAuftragXmlFile auftrag = new RenveniaKommunikationsAuftragXmlFile(this, this, 2, true);
+            auftrag.PushFileName(dateiName);
+            RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
+            auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.DatenWerdenVerarbeitet;
+            Assert.True(GeraeteUmgebung.Warten(() => auftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Fertig));
+            return auftrag;
         }
     }
 }
