@@ -6,6 +6,8 @@ using System.Net.Sockets;
 using System.Threading;
 using DiconTouch;
 using Extern.Zugriffsfunktionen;
+using Renvenia.Historie;
+using Renvenia.Historie.Verarbeitung;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
 using Renvenia.RenveniaKommunikation;
@@ -143,6 +145,21 @@ namespace NorneLia.Tests
             RenveniaIdWertPaar paar = new RenveniaIdWertPaar(2, 0, 0, 0, 0);
             RenveniaDatenWaechterSingleton.Instance.LeseId(paar);
             Assert.Equal("1", paar.Wert);
+        }
+
+        [Fact]
+        public void HistoryJob_GetsAJobIdAndPollsTheRowsIntoItsStore()
+        {
+            RenveniaHistorieAuftrag auftrag = new RenveniaHistorieAuftrag(RenveniaHistorieAuftrag.HistorieAuftragsart.Erstabruf, new RenveniaDatumUhrzeit(),
+                new RenveniaHistorieZoom(), new RenveniaHistorieCursorposition(0), null, null);
+            RenveniaHistorieSpeicher speicher = new RenveniaHistorieSpeicher();
+            RenveniaHistorieKommunikationsAuftrag kommunikation = new RenveniaHistorieKommunikationsAuftrag(auftrag, 0, speicher);
+
+            kommunikation.StartKommunikation();
+
+            Assert.True(GeraeteUmgebung.Warten(() => kommunikation.Status == RenveniaHistorieKommunikationsAuftrag.KommunikationsStatus.Fertig));
+            Assert.Equal(1, kommunikation.JobId);
+            Assert.Equal(new DateTime(2024, 1, 2, 8, 0, 0), speicher.getJuengsteZeile().Zeitstempel.DatumUhrzeit);
         }
 
         [Fact]
