@@ -9,8 +9,6 @@ using System.Windows.Browser;
 using Renvenia.RenveniaGrafikBibliothek;
 using Renvenia.View;
 using Renvenia.RenveniaDebugBridge;
-using Renvenia.RenveniaComprestion;
-using Renvenia.CustomControls;
 using Renvenia.RenveniaBasics;
 using System.Windows.Markup;
 using Renvenia.StartUp;

@@ -4,7 +4,6 @@ using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using RenveniaDatenVerwaltung;
 using Renvenia.RenveniaGrafikBibliothek;
 using Ressorcen;
 using NorneLia;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Renvenia.RenveniaGrafikBibliothek;
-using Renvenia.Utils;
 using Renvenia.Model;
 using Renvenia.Command;
 using Renvenia.ViewModel;

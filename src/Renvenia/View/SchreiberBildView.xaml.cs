@@ -5,7 +5,6 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Renvenia.ViewModel;
-using Renvenia.Navigation;
 using static Renvenia.Historie.RenveniaHistorieZoom;
 using static Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 

@@ -2,12 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Extern.RenveniaDiconTouchKonfigSystemIO.Download;
 
 using Extern.RenveniaDiconTouchKonfigSystemIO;
-using Renvenia.Navigation;
-using Renvenia.Systemmeldung;
-using Renvenia.SystemService;
 using Extern.Zugriffsfunktionen;
 
 

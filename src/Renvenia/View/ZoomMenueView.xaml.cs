@@ -3,11 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Renvenia.RenveniaGrafikBibliothek;
-using CustomEventArgs;
 using Renvenia.ViewModel;
 using Ressorcen;
 using System.Collections.Generic;
-using RenveniaDatenVerwaltung;
 using NorneLia;
 
 namespace Renvenia.View

@@ -10,7 +10,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Xml.Serialization;
 
-using RenveniaVerteilteDatenVerwaltung;
 
 using Renvenia;
 using Renvenia.Model;
