@@ -137,14 +137,11 @@ namespace Renvenia.RenveniaBasics
             }
         }
 
-        /// <summary>
-        /// This returns the X position getter's value, so Y currently equals X.
-        /// </summary>
         public double ProzessbildHintergrundBildPositionY
         {
             get
             {
-                return HandleProzessbild.GetProzessbildHintergrundBildPositionX(m_Prozessbildnummer);
+                return HandleProzessbild.GetProzessbildHintergrundBildPositionY(m_Prozessbildnummer);
             }
         }
 
