@@ -106,7 +106,7 @@ namespace Extern.Zugriffsfunktionen
 
         private static RenveniaIdWertPaar Lese(int funktionsId, int funktionsInstanz, int objektId, int objektInstanz)
         {
-            RenveniaIdWertPaar paar = new RenveniaIdWertPaar(HandleAllgemein.ModulAdresseDicon, funktionsId, funktionsInstanz, objektId, objektInstanz);
+            RenveniaIdWertPaar paar = new RenveniaIdWertPaar(RenveniaDiconModultabelle.ModulAdresseDicon, funktionsId, funktionsInstanz, objektId, objektInstanz);
             DatenWaechter.LeseId(paar);
             return paar;
         }
