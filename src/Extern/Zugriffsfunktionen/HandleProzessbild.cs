@@ -33,7 +33,7 @@ namespace Extern.Zugriffsfunktionen
         /// <summary>
         /// Funktions-Id der Objekte der Prozessbilder (Funktions-Instanz = Prozessbild, Objekt-Instanz = Objektnummer).
         /// </summary>
-        public const int ObjektTypIdProzessbildObjekt = 33;
+        public const int ObjektTypIdProzessbildObjekt = 34;
 
         /// <summary>
         /// Objekt-Id der Einstellungen eines Prozessbildobjektes.
