@@ -117,11 +117,13 @@ namespace Extern.Zugriffsfunktionen
         }
 
         /// <summary>
-        /// Liest den Wert, den der SignalSelektor des Objektes nennt.
+        /// Liest den Wert, den der SignalSelektor des Objektes nennt. Ohne gültigen Selektor bleibt der Wert leer
+        /// und gilt als veraltet.
         /// </summary>
         private static RenveniaIdWertPaar LeseSignal(int prozessbildNr, int objektNr)
         {
             RenveniaIdWertPaar paar = new RenveniaIdWertPaar(GetObjektSignalSelektorId(prozessbildNr, objektNr));
+            paar.Stempel = new RenveniaZeitstempel(RenveniaZeitstempel.Status.Immer);
             DatenWaechter.LeseId(paar);
             return paar;
         }
