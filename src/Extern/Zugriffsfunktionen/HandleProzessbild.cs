@@ -12,21 +12,23 @@ namespace Extern.Zugriffsfunktionen
     /// <para />
     /// Schema: das Gerät liefert je Prozessbild N die Datei process_c0N_02.xml (ProzessbildXmlModel), die
     /// RenveniaDatenbankSchnittstelle.SchreibeStream unter der Moduladresse M des DiconTOUCH in den Datenspeicher
-    /// schreibt. Die Datei ist eine Liste von Identifiern mit ihren Werten, in derselben Textform wie die Antwort
-    /// auf eine Identifier-Abfrage (stubs/DiconTouch). Die Identifier:
+    /// schreibt. Die Datei ist eine Liste von Identifiern mit ihren Werten, eine Zeile je Wert in derselben Textform
+    /// wie die Antwort auf eine Identifier-Abfrage (stubs/DiconTouch), z. B. &lt;V id="2.34.1.0.2" v="2"/&gt;
+    /// (Objekt 2 des Prozessbildes 1 ist ein Analogwert). Die Identifier:
     /// <list type="bullet">
-    /// <item>Prozessbild N (Funktionsgrafik, Instanz N): (M, HandleFunctionGraphic.ObjektTypIdEditParamterliste, N, O, 0)
-    ///   mit O = 2 Hintergrundfarbe, 3 eingeschaltet (aktiv), 4 Name; (M, HandleFunctionGraphic.ObjektTypIdHintergrundbild,
+    /// <item>Prozessbild N (Funktionsgrafik, Instanz N): (M, HandleFunctionGraphic.ObjektTypIdEditParamterliste = 32, N, O, 0)
+    ///   mit O = 2 Hintergrundfarbe, 3 eingeschaltet (aktiv), 4 Name; (M, HandleFunctionGraphic.ObjektTypIdHintergrundbild = 33,
     ///   N, O, 0) mit O = 0 X-Position, 1 Y-Position, 2 sichtbar, 3 zentriert, 4 Bildindex des Hintergrundbildes.</item>
-    /// <item>Objekt K (0 bis 49) des Prozessbildes N: (M, ObjektTypIdProzessbildObjekt, N, A, K), A = <see cref="ObjektAttribut"/>.
-    ///   Ein Objekt existiert, wenn seine Objektart nicht OBJEKT_ART_OFF ist.</item>
+    /// <item>Objekt K (0 bis 49) des Prozessbildes N: (M, ObjektTypIdProzessbildObjekt = 34, N, A, K), A = <see cref="ObjektAttribut"/>.
+    ///   Ein Objekt existiert, wenn seine Objektart nicht OBJEKT_ART_OFF (0) ist; was die Datei nicht hält, liest sich als 0.</item>
     /// <item>Der Wert eines Objektes ist der Wert des Identifiers, den sein SignalSelektor nennt ("M.F.FI.O.OI"); er wird
     ///   vom Gerät geholt. Ein Textobjekt ohne Selektor zeigt seinen Text (Attribut Text).</item>
     /// <item>Für alle Prozessbilder: Dezimaltrennzeichen (M, 2, 0, 3, 0), Startprogrammnummer (M, 285, 0, 1, 0),
     ///   Name des Programms P (M, 120, P, 0, 0), Icon des Programms P (M, 119, P, 1, 0).</item>
     /// </list>
-    /// Zahlen: ganze Zahlen für Auswahlen (Ordinalzahl der Aufzählung), Farben und Indizes, Dezimalzahlen für Positionen,
-    /// Größen und Werte, Wahrheitswerte als Zahl (0/1).
+    /// Werte: ganze Zahlen für Auswahlen (Ordinalzahl der Aufzählung, z. B. SystemIO.TObjektArt, RenveniaBorderStyle,
+    /// HorizontalAlignment), Farbindizes (RenveniaColorValue) und Bildindizes; Dezimalzahlen mit "." für Positionen und
+    /// Größen in Pixeln, Skalen und Grenzwerte; Wahrheitswerte als 1/0.
     /// </summary>
     public static class HandleProzessbild
     {

@@ -4,7 +4,6 @@ using System.Windows;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaGrafikBibliothek;
 using SystemIO = Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
-using Renvenia.RenveniaBasics.Datenbereitstellung;
 
 namespace Renvenia.ProzessbildObjekte
 {
