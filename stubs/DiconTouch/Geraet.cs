@@ -29,9 +29,17 @@
 // 4. Bodies are sent plain; the layer also takes gzip (a body starting with 1F 8B).
 // 5. History: GET /UE/history.xml?group=G&num=N&id=K&time=T&zoom=Z&cursor=C answers <Job-ID>n</Job-ID>;
 //    GET /UE/pollhist.xml?Job-ID=n answers a first line <State>ready</State> (<State>Job-Id wrong</State>
-//    for an unknown n), then the rows of group G from Historie/gruppeG.xml (<Gruppe .../>, <Analog .../>,
-//    <Binaer .../>, the columns the program's history parser reads; newest row first). Zeitpunkt is in
-//    seconds since 01.01.2000 (RenveniaDatumUhrzeit.RenveniaZeitbasis), time= is JJJJMMDDHHMMSS.
+//    for an unknown n; <State>busy</State> while Historie/gruppeG.xml is not there, the device still
+//    writing the group's history), then the rows of group G chosen from Historie/gruppeG.xml. That file
+//    holds the group's whole history, newest row first, in the elements the program's history parser
+//    reads (<Gruppe Index Zeitpunkt Attribut/>, <Analog Index Float Pixel Attribut/>, <Binaer Index Bool
+//    Attribut/>, one list entry per row); the answer has the same elements with the chosen entries.
+//    Zeitpunkt is in seconds since 01.01.2000 (RenveniaDatumUhrzeit.RenveniaZeitbasis), time= is
+//    JJJJMMDDHHMMSS (or seconds; empty or invalid: the newest row). Choice, the same for every kind K:
+//    the anchor is the row at T (or the next older one); answer row k (k < N) is data row
+//    anchor + Z * (k - C), so T sits on row C and each answer row steps Z data rows (zoom 1:Z). A row
+//    newer than the newest is sent as an empty entry ("0", which the parser reads as the upper end);
+//    the answer ends before a row older than the oldest (fewer than N rows: the lower end).
 // 6. Info package: UE/getInfoPaket.xml. Its modulSWVersion (GGG.KK.SS) agrees with the program's
 //    KompatibleGeraeteVersion.xml and assembly version: same device id GGG, compatibility index KK not
 //    below the program's.
@@ -54,7 +62,9 @@ namespace DiconTouch
         private readonly HttpListener m_Listener = new HttpListener();
         private readonly string m_Datenordner;
         private readonly Dictionary<string, string> m_Werte = new Dictionary<string, string>();
-        private readonly Dictionary<int, string> m_HistorieJobs = new Dictionary<int, string>();
+        private static readonly Regex m_HistorieElement = new Regex("<(?<Name>Gruppe|Analog|Binaer) (?<Attribute>[^>]*?)/?>");
+        private static readonly Regex m_HistorieAttribut = new Regex("(?<Name>\\w+)=\"(?<Wert>[^\"]*)\"");
+        private readonly Dictionary<int, Dictionary<string, string>> m_HistorieJobs = new Dictionary<int, Dictionary<string, string>>();
         private int m_LetzteJobId;
 
         public static void Main(string[] args)
@@ -138,7 +148,7 @@ namespace DiconTouch
                     antwort = Encoding.UTF8.GetBytes(Werte(parameter.GetValueOrDefault("ids", "")));
                     break;
                 case "ue/history.xml":
-                    antwort = Encoding.UTF8.GetBytes("<Job-ID>" + HistorieAuftragAnnehmen(parameter.GetValueOrDefault("group", "0")) + "</Job-ID>\n");
+                    antwort = Encoding.UTF8.GetBytes("<Job-ID>" + HistorieAuftragAnnehmen(parameter) + "</Job-ID>\n");
                     break;
                 case "ue/pollhist.xml":
                     antwort = Encoding.UTF8.GetBytes(HistoriePollen(parameter.GetValueOrDefault("Job-ID", "")));
@@ -187,30 +197,105 @@ namespace DiconTouch
             return antwort.Append("</Werte>\n").ToString();
         }
 
-        private int HistorieAuftragAnnehmen(string gruppe)
+        private int HistorieAuftragAnnehmen(Dictionary<string, string> auftrag)
         {
             lock (m_HistorieJobs)
             {
                 m_LetzteJobId++;
-                m_HistorieJobs[m_LetzteJobId] = gruppe;
+                m_HistorieJobs[m_LetzteJobId] = auftrag;
                 return m_LetzteJobId;
             }
         }
 
         /// <summary>
-        /// The state line first, the rows of the job's group after it.
+        /// The state line first, the rows the job asks for after it; busy while the group's file is missing.
         /// </summary>
         private string HistoriePollen(string jobId)
         {
-            string gruppe;
+            Dictionary<string, string> auftrag;
             int id;
             lock (m_HistorieJobs)
             {
-                if (!int.TryParse(jobId, out id) || !m_HistorieJobs.TryGetValue(id, out gruppe))
+                if (!int.TryParse(jobId, out id) || !m_HistorieJobs.TryGetValue(id, out auftrag))
                     return "<State>Job-Id wrong</State>\n";
             }
-            string datei = Path.Combine(m_Datenordner, "Historie", "gruppe" + gruppe + ".xml");
-            return "<State>ready</State>\n" + (File.Exists(datei) ? File.ReadAllText(datei) : "");
+            string datei = Path.Combine(m_Datenordner, "Historie", "gruppe" + auftrag.GetValueOrDefault("group", "0") + ".xml");
+            if (!File.Exists(datei))
+                return "<State>busy</State>\n";
+            return "<State>ready</State>\n" + HistorieZeilen(File.ReadAllText(datei), auftrag);
+        }
+
+        /// <summary>
+        /// The elements of the group's history with the entries of the chosen rows (see 5. at the top).
+        /// </summary>
+        private static string HistorieZeilen(string historie, Dictionary<string, string> auftrag)
+        {
+            MatchCollection elemente = m_HistorieElement.Matches(historie);
+            string[] zeiten = new string[0];
+            foreach (Match element in elemente)
+            {
+                if (element.Groups["Name"].Value == "Gruppe")
+                    zeiten = Liste(element, "Zeitpunkt");
+            }
+
+            int anzahl = Convert.ToInt32(auftrag.GetValueOrDefault("num", "130"));
+            int zoom = Math.Max(1, (int)double.Parse(auftrag.GetValueOrDefault("zoom", "1.0"), System.Globalization.CultureInfo.InvariantCulture));
+            int cursor = Convert.ToInt32(auftrag.GetValueOrDefault("cursor", "0"));
+            int anker = HistorieAnker(zeiten, auftrag.GetValueOrDefault("time", ""));
+            List<int> zeilen = new List<int>();
+            for (int k = 0; k < anzahl && anker + zoom * (k - cursor) < zeiten.Length; k++)
+                zeilen.Add(anker + zoom * (k - cursor));
+            if (zeilen.Count == 0)
+                return "";
+
+            StringBuilder antwort = new StringBuilder();
+            foreach (Match element in elemente)
+            {
+                antwort.Append("<" + element.Groups["Name"].Value);
+                foreach (Match attribut in m_HistorieAttribut.Matches(element.Groups["Attribute"].Value))
+                {
+                    string name = attribut.Groups["Name"].Value;
+                    string wert = attribut.Groups["Wert"].Value;
+                    if (name != "Index")
+                    {
+                        string[] liste = wert.Split(',');
+                        wert = string.Join(",", zeilen.ConvertAll(zeile => zeile < 0 ? "0" : liste[zeile]));
+                    }
+                    antwort.Append(" " + name + "=\"" + wert + "\"");
+                }
+                antwort.Append("/>\n");
+            }
+            return antwort.ToString();
+        }
+
+        private static string[] Liste(Match element, string name)
+        {
+            foreach (Match attribut in m_HistorieAttribut.Matches(element.Groups["Attribute"].Value))
+            {
+                if (attribut.Groups["Name"].Value == name)
+                    return attribut.Groups["Wert"].Value.Split(',');
+            }
+            return new string[0];
+        }
+
+        /// <summary>
+        /// The row at the time (JJJJMMDDHHMMSS or seconds since 01.01.2000), or the next older one (the
+        /// row count if none is older); row 0, the newest, for an empty or invalid time.
+        /// </summary>
+        private static int HistorieAnker(string[] zeiten, string zeit)
+        {
+            long sekunden;
+            DateTime datum;
+            if (DateTime.TryParseExact(zeit, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out datum))
+                sekunden = (long)(datum - new DateTime(2000, 1, 1)).TotalSeconds;
+            else if (!long.TryParse(zeit, out sekunden) || sekunden <= 0)
+                return 0;
+            for (int i = 0; i < zeiten.Length; i++)
+            {
+                if (Convert.ToInt64(zeiten[i]) <= sekunden)
+                    return i;
+            }
+            return zeiten.Length;
         }
     }
 }

@@ -178,14 +178,15 @@ namespace Renvenia.Historie.Verarbeitung
                         if (aeltesteZeile.isLetzteGueltigeZeile)
                         {
                             // The end mark sits on the oldest row, so the screen is anchored at
-                            // the bottom and shows up to the last 130 rows.
-                            iScreenEndindex = m_SpeicherListe.Count - 1;
+                            // the bottom and shows up to the last 130 rows, the oldest included
+                            // (the end index is exclusive).
+                            iScreenEndindex = m_SpeicherListe.Count;
                             Logger.Instance.Debug("[H#] Endbereich einschränken (" + iScreenEndindex + ")");
                             // If the buffer holds fewer than 130 rows, the screen starts at 0 and
                             // comes out shorter.
-                            if (iScreenEndindex - 129 >= 0)
+                            if (iScreenEndindex - 130 >= 0)
                             {
-                                iScreenAnfangsindex = iScreenEndindex - 129;
+                                iScreenAnfangsindex = iScreenEndindex - 130;
                             }
                             else
                             {
