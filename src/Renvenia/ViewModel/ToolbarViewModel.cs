@@ -104,6 +104,7 @@ namespace Renvenia.ViewModel
                 m_ToolbarVariante = value;
                 // und alle Buttons updaten
                 OnChanged("Button2AlarmVisibility");
+                OnChanged("Button2LeerVisibility");
                 
                 OnChanged("Button3BedienringVisibility");
                 OnChanged("Button3LeerVisibility");
@@ -113,7 +114,7 @@ namespace Renvenia.ViewModel
                 OnChanged("Button4LeerVisibility");
                 OnChanged("Button4HomeVisibility");
                 OnChanged("Button4SeiteHochVisibility");
-                OnChanged("Button4SeiteRunterVisibility");
+                OnChanged("Button4BedienringVisibility");
 
                 OnChanged("Button5LeerVisibility");
                 OnChanged("Button5LupeVisibility");
@@ -312,7 +313,7 @@ namespace Renvenia.ViewModel
 
                         // This test is only against 1, so with function key 1 set to 2 and the
                         // home button enabled both the placeholder and the home button are
-                        // collapsed, and in Standard the slot has neither.
+                        // visible; the view lays the home button over the placeholder.
                         if (m_ModelBedienring.Funktionstaste1.iWert != 1)
                             bVisible = true;
                         else
