@@ -49,6 +49,10 @@ namespace Renvenia.View
              {
                  titelzeile.VorschubEinheitStack.Visibility = Visibility.Visible;
              }
+             else
+             {
+                 titelzeile.VorschubEinheitStack.Visibility = Visibility.Collapsed;
+             }
          }
 
          public bool AlarmAnzeige
