@@ -1,5 +1,7 @@
-// Stand-in for the Silverlight plug-in's part of Application: RootVisual (shown in a WPF window) and
-// Host (Source = the device address given on the command line; Content = the window's page area).
+// Stand-in for the Silverlight plug-in's part of Application: RootVisual (shown at the top left of a
+// WPF window's page area) and Host (Source = the device address given on the command line; Content =
+// the window's page area).
+using System.Windows.Controls;
 using System.Windows.Interop;
 
 namespace System.Windows
@@ -17,9 +19,10 @@ namespace System.Windows
                 set
                 {
                     rootVisual = value;
-                    Window window = new Window { Content = value, Title = application.GetType().Namespace };
+                    Canvas pageArea = new Canvas { Children = { value } };
+                    Window window = new Window { Content = pageArea, Title = application.GetType().Namespace };
                     application.MainWindow = window;
-                    host.Content.Attach(window);
+                    host.Content.Attach(window, pageArea);
                     window.Show();
                 }
             }
@@ -56,25 +59,25 @@ namespace System.Windows.Interop
 
     public class Content
     {
-        private Window window;
+        private FrameworkElement pageArea;
 
         public event EventHandler FullScreenChanged;
         public event EventHandler Resized;
 
         public double ActualWidth
         {
-            get { return window == null ? 0 : ((FrameworkElement)window.Content).ActualWidth; }
+            get { return pageArea == null ? 0 : pageArea.ActualWidth; }
         }
 
         public double ActualHeight
         {
-            get { return window == null ? 0 : ((FrameworkElement)window.Content).ActualHeight; }
+            get { return pageArea == null ? 0 : pageArea.ActualHeight; }
         }
 
-        internal void Attach(Window hostWindow)
+        internal void Attach(Window window, FrameworkElement area)
         {
-            window = hostWindow;
-            window.SizeChanged += (sender, e) => Resized?.Invoke(this, EventArgs.Empty);
+            pageArea = area;
+            pageArea.SizeChanged += (sender, e) => Resized?.Invoke(this, EventArgs.Empty);
             window.StateChanged += (sender, e) => FullScreenChanged?.Invoke(this, EventArgs.Empty);
         }
     }
