@@ -49,9 +49,12 @@ namespace Renvenia.RenveniaDienste
 			// until every service's Work has returned.
 			lock (m_LaufendeDienste)
 			{
-				foreach (IRenveniaDienst dienst in m_LaufendeDienste)
+				// A service may end another one (DienstBeenden on this thread, e.g. the log-out of
+				// RenveniaKonfigaenderungDienst): the cycle walks a copy and skips the services ended meanwhile.
+				foreach (IRenveniaDienst dienst in new List<IRenveniaDienst>(m_LaufendeDienste))
 				{
-					dienst.Work();
+					if (m_LaufendeDienste.Contains(dienst))
+						dienst.Work();
 				}
 			}
 		}

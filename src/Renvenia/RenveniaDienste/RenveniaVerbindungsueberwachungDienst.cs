@@ -93,11 +93,11 @@ namespace Renvenia.RenveniaDienste
 				RenveniaIdWertPaar idWertPaar = new RenveniaIdWertPaar(RenveniaDiconModultabelle.ModulAdresseDicon, 0, 0, 0, 0);
 				auftrag.PushId(idWertPaar);
 				m_KommVerwaltungSchnittstelle.AddAuftrag(auftrag);
-				auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Gestartet;
-				// The handler is attached after the status is set to Gestartet, so that change is
-				// not seen here.
+				// The handler is attached and the measurement started before the probe is released
+				// (Gestartet): the layer may answer it at once on its own thread.
 				auftrag.OnRenveniaAuftragsstatusAenderung += Auftrag_OnRenveniaAuftragsstatusAenderung;
 				m_ZeitmessungDevice.Start();
+				auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Gestartet;
 			}
 		}
 
