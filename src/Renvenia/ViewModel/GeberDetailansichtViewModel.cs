@@ -222,7 +222,8 @@ namespace Renvenia.ViewModel
                 removeModelFromKommunikation(m_ImageModel);
             }
 
-            if ((Model.Programmnummer.iWert >= 0 || Model.Programmnummer.iWert <= 32))
+            // Programmnummern 0..31 (Bilder BMP1..BMP32.GIF, wie die Programmnamen 1..32)
+            if ((Model.Programmnummer.iWert >= 0 && Model.Programmnummer.iWert < 32))
             {
                 m_ImageModel = new GeberBildImageModel(RenveniaDiconModultabelle.ModulAdresseDicon, Model.Programmnummer.iWert);
                 AddModelToKommunikation(m_ImageModel);
@@ -238,6 +239,7 @@ namespace Renvenia.ViewModel
             Stream tempStream = null;
             tempStream = m_ImageModel.Bild.ioStream;
             m_ImageProgrammbild = StreamAuslesen(tempStream);
+            this.OnChanged("ImageProgrammbild");
         }
 
         /// <summary>

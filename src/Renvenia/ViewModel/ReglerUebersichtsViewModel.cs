@@ -121,6 +121,13 @@ namespace Renvenia.ViewModel
                 this.OnChanged("BezeichnerReglerErsterRegler");
                 this.OnChanged("BezeichnerReglerZweiterRegler");
             }
+
+            // Reglerart hat sich geändert: die Steuerkontakte beider Regler neu feststellen
+            if (e.PropertyName == "ReglerArt")
+            {
+                this.OnChanged("SteuerkontakteRegler1Visibility");
+                this.OnChanged("SteuerkontakteRegler2Visibility");
+            }
         }
 
         #region Eigenschaften
@@ -221,9 +228,12 @@ namespace Renvenia.ViewModel
                 AddModelToKommunikation(m_ReglerModels[1]);
 
                 // Notifications are raised only after the new models are registered, so bindings
-                // read models that are already being polled.
+                // read models that are already being polled. The buttons get the new commands too,
+                // so page n opens loops 2n and 2n+1.
                 OnChanged("Regler1");
                 OnChanged("Regler2");
+                OnChanged("CommandOpenRegler1");
+                OnChanged("CommandOpenRegler2");
             }
         }
 

@@ -52,6 +52,7 @@ namespace Renvenia.ViewModel
             {
                 this.OnChanged("BargraphVisible");
                 this.OnChanged("BargraphDifferenzVisible");
+                this.OnChanged("SteuerkontakteVisibility");
             }
 
             // Reglertext hat sich geändert
@@ -95,6 +96,7 @@ namespace Renvenia.ViewModel
                 this.OnChanged("Model");
                 this.OnChanged("BargraphVisible");
                 this.OnChanged("BargraphDifferenzVisible");
+                this.OnChanged("SteuerkontakteVisibility");
             }
         }
 
@@ -154,7 +156,7 @@ namespace Renvenia.ViewModel
         }
 
         /// <summary>
-        /// Sichtbarkeit der Steuerkontakte
+        /// Sichtbarkeit der Steuerkontakte: ein stetiger Regler hat keine, wie in der Reglerübersicht
         /// </summary>
         public Visibility SteuerkontakteVisibility
         {
@@ -164,7 +166,7 @@ namespace Renvenia.ViewModel
                 {
                     SystemIO.TRegKonf reglerTyp = (SystemIO.TRegKonf)Model.ReglerArt.iWert;
                     if (reglerTyp == SystemIO.TRegKonf.StetigReg)
-                        return Visibility.Visible;
+                        return Visibility.Collapsed;
                     else
                         return Visibility.Visible;
                 }

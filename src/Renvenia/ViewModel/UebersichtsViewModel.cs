@@ -319,14 +319,15 @@ namespace Renvenia.ViewModel
         }
 
         /// <summary>
-        /// Decodes the picture for the given slot and caches it. No change is raised here; the
-        /// image appears the next time the contact state changes.
+        /// Decodes the picture for the given slot, caches it and reports the slot's image as
+        /// changed, so the picture appears as soon as it is decoded.
         /// </summary>
         private void SteamsBinarekontakteAktivAuslesen(int index)
         {
             Stream imageStream = null; 
                 imageStream = m_ImageModelAktiv[index].Bild.ioStream;
                 m_ImageBinarekontakteAktiv[index] = StreamAuslesen(imageStream); 
+                OnChanged("ImageBinarekontakte" + (index + 1));
         }
 
         private void SteamsBinarekontakteInaktivAuslesen(int index)
@@ -334,6 +335,7 @@ namespace Renvenia.ViewModel
             Stream imageStream = null;
                 imageStream = m_ImageModelInaktiv[index].Bild.ioStream;
                 m_ImageBinarekontakteInaktiv[index] = StreamAuslesen(imageStream);
+                OnChanged("ImageBinarekontakte" + (index + 1));
         }
 
         /// <summary>
