@@ -195,9 +195,9 @@ namespace Renvenia.View
 
         private void AddObjects()
         {
-            // ActualHeight and ActualWidth are zero until layout has run. In that case nothing is
-            // built at all: no clip, no background, no objects, and the object list stays empty,
-            // so the refresh timer ticks over nothing.
+            // The file can arrive before the first layout pass, so layout is brought up to date
+            // first. Only a view no longer on the page still reads zero; then nothing is built.
+            ProzessbildInhalt.UpdateLayout();
             double height = ProzessbildInhalt.ActualHeight;
             double width = ProzessbildInhalt.ActualWidth;
 
