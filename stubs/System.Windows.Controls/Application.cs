@@ -78,6 +78,8 @@ namespace System.Windows.Interop
         {
             pageArea = area;
             pageArea.SizeChanged += (sender, e) => Resized?.Invoke(this, EventArgs.Empty);
+            // The plug-in reports its size once it has loaded: ContentRendered follows the page's Loaded.
+            window.ContentRendered += (sender, e) => Resized?.Invoke(this, EventArgs.Empty);
             window.StateChanged += (sender, e) => FullScreenChanged?.Invoke(this, EventArgs.Empty);
         }
     }
