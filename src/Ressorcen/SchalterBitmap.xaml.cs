@@ -185,6 +185,7 @@ namespace Ressorcen
                     {
                         this.Hintergrund.Fill = new SolidColorBrush(Colors.White);
                         this.Hintergrund.Stroke = new SolidColorBrush(Color.FromArgb(255, 128, 128, 160));
+                        SchalterOffen.Stroke = new SolidColorBrush(Color.FromArgb(255, 128, 128, 160));
                     }
                     else
                     {

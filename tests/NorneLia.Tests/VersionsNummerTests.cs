@@ -14,6 +14,7 @@ namespace NorneLia.Tests
             Assert.Equal(2, nummer.KompatibilitaetsIndex);
             Assert.Equal(5, nummer.SoftwareversionsIndex);
             Assert.Equal(1, nummer.SoftwareindexTestversion);
+            Assert.Equal(new RenveniaVersionsNummer(703, 2, 5, 1), nummer);
         }
 
         [Fact]

@@ -21,11 +21,11 @@ namespace Renvenia.Converter
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             string strZeit = (string)value;
-            // Returns a RenveniaLaufzeit object, not an int, parsed from the edited text.
+            // Returns the seconds as an int, the type of the bound source, parsed from the edited text.
             RenveniaLaufzeit jZeit = new RenveniaLaufzeit();
             jZeit.PushRenveniaDateTimeString(strZeit);
 
-            return jZeit;
+            return (int)jZeit.Laufzeit.TotalSeconds;
         }
     }
 }

@@ -99,6 +99,7 @@ namespace Renvenia.ProzessbildObjekte
             if (alarmMin == SystemIO.TAlarmTyp._alarmtyp_OFF && alarmMax == SystemIO.TAlarmTyp._alarmtyp_OFF)
             {
                 //keine Einstellungen vorhanden
+                Alarm1Alarmtyp = Alarmtyp.Kein;
             }
             else if (alarmMin == SystemIO.TAlarmTyp._alarmtyp_OFF || alarmMax == SystemIO.TAlarmTyp._alarmtyp_OFF)
             {

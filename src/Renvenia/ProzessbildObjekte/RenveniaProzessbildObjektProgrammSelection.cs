@@ -61,9 +61,9 @@ namespace Renvenia.ProzessbildObjekte
             Canvas.SetTop(this, ProzessbildObjektReferenz.PositionY(ObjNr));
             Canvas.SetLeft(this, ProzessbildObjektReferenz.PositionX(ObjNr));
 
-            // Starts at 0 with the image cleared, so an icon number of 0 still counts as shown and
-            // is first loaded only after the number changes.
-            m_IndexDargestelltesBild = 0;
+            // Starts at -1 (no icon) with the image cleared, so the first refresh loads any icon,
+            // icon number 0 included.
+            m_IndexDargestelltesBild = -1;
 
             BildLoeschen();
         }

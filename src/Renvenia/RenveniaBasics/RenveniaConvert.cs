@@ -52,9 +52,9 @@ namespace Renvenia.RenveniaBasics {
 		/// <returns>String für die Zeitdifferenz</returns>
 		public static string ZeitspanneToString(TimeSpan spanne) {
 			string erg = "";
-			if (spanne.TotalMinutes > 1) {
-				// Example: 90 seconds gives "1min 30s". The seconds are rounded to whole numbers.
-				erg=spanne.Minutes.ToString() + "min " + WandelAufNachkommastellen((spanne.TotalSeconds - (spanne.Minutes*60)),0) + "s";
+			if (spanne.TotalMinutes >= 1) {
+				// Example: 90 seconds gives "1min 30s", two hours "120min 0s". The seconds are rounded to whole numbers.
+				erg=((int)spanne.TotalMinutes).ToString() + "min " + WandelAufNachkommastellen((spanne.TotalSeconds - ((int)spanne.TotalMinutes*60)),0) + "s";
 			} else if (spanne.TotalSeconds > 1) {
 				erg=spanne.Seconds.ToString() + "s " + spanne.Milliseconds.ToString() + "ms";
 			} else {

@@ -181,8 +181,8 @@ namespace Renvenia.RenveniaBasics
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // Equals compares references, unlike the == operator, which compares fields.
-            return base.Equals(obj);
+            // Equals compares the fields, as the == operator and GetHashCode do.
+            return this == (obj as RenveniaVersionsNummer);
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Renvenia.StartUp
                 // Parts that are not numbers stay 0.
                 var vArray = new int[] { 0, 0, 0, 0 };
                 string FullName = Assembly.GetExecutingAssembly().FullName;
-                Regex regex = new Regex(@"(?<=Version=)([0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3})");
+                Regex regex = new Regex(@"(?<=Version=)([0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3})");
                 Match match = regex.Match(FullName);
                 if (match.Success)
                 {

@@ -53,6 +53,10 @@ namespace Renvenia.View
             pBinding.Source = pViewModel;
             pBinding.Mode = BindingMode.OneWay;
             BindingOperations.SetBinding(this, XMLGeladenProperty, pBinding);
+
+            // The refresh timer runs only while the view is on the page: a closed screen stops it.
+            Loaded += delegate { if (m_RefreshTimer != null) m_RefreshTimer.RestartTimer(); };
+            Unloaded += delegate { if (m_RefreshTimer != null) m_RefreshTimer.StoppTimer(); };
         }
 
         #endregion

@@ -77,9 +77,9 @@ namespace Renvenia.Historie.Verarbeitung
             m_bRunArbeitsschleife = false;
             m_WorkThreat = null;
 
-
-            m_Auftragsliste.Clear();
-            m_Auftragsliste = null;
+            // Under the worker's lock, and the list stays: the worker may still be in its loop.
+            lock (m_Auftragsliste)
+                m_Auftragsliste.Clear();
         }
 
     }

@@ -128,7 +128,8 @@ namespace Renvenia.Historie.Verarbeitung
                         if (juengsteZeile.isLetzteGueltigeZeile)
                         {
                             iScreenAnfangsindex = 0;
-                            cursor.Position = 0;
+                            // The screen starts at the youngest row, so the start point sits on its own row.
+                            cursor.Position = iAnfangsindex;
                             Logger.Instance.Debug("[H#] Anfangsbereich einschränken (" + iScreenAnfangsindex + ")");
                         }
                         else
