@@ -88,12 +88,16 @@ namespace Renvenia.ViewModel
                 {
                     OnChanged("ReglerbildUebersichtVisible");
                 }
-                // Regler34OptionVorhanden is read by this getter and by Reglerbild3Visible and
-                // Reglerbild4Visible but is not listed in any branch, so a change to it alone
-                // raises no update for these buttons.
                 if ((e.PropertyName == "Regleruebersicht2Text") || (e.PropertyName == "ReglerArt3") || (e.PropertyName == "ReglerArt4") || (e.PropertyName == "RegleruebersichtBild2Aktiv"))
                 {
                     OnChanged("ReglerbildUebersicht2Visible");
+                }
+                // The controller 3/4 option is read by the second overview and controllers 3 and 4.
+                if (e.PropertyName == "Regler34OptionVorhanden")
+                {
+                    OnChanged("ReglerbildUebersicht2Visible");
+                    OnChanged("Reglerbild3Visible");
+                    OnChanged("Reglerbild4Visible");
                 }
                 // From here on only the first matching branch fires. Each property name belongs to
                 // exactly one branch, so the else-if is enough as long as no name is shared.
@@ -125,17 +129,17 @@ namespace Renvenia.ViewModel
                 {
                     OnChanged("Uebersichtsbild2Visible");
                 }
-                else if ((e.PropertyName == "GeberBildText") || (e.PropertyName == "GeberBildAktiv") || (e.PropertyName == "GeberOptionVorhanden"))
+                else if ((e.PropertyName == "GeberBildText") || (e.PropertyName == "GeberBildAktiv") || (e.PropertyName == "GeberOptionVorhanden") || (e.PropertyName == "GeberFunktion"))
                 {
                     OnChanged("GeberbildVisible");
                 }
-                else if ((e.PropertyName == "SchreiberbildText") || (e.PropertyName == "SchreiberBildAktiv") ||
+                else if ((e.PropertyName == "SchreiberbildText") || (e.PropertyName == "SchreiberBildAktiv") || (e.PropertyName == "SchreiberGruppenStatus") ||
                          (e.PropertyName == "SchreiberAnalogwert1") || (e.PropertyName == "SchreiberAnalogwert2") || (e.PropertyName == "SchreiberAnalogwert3") || (e.PropertyName == "SchreiberAnalogwert4") ||
                          (e.PropertyName == "SchreiberBinerkanal1") || (e.PropertyName == "SchreiberBinerkanal2") || (e.PropertyName == "SchreiberBinerkanal3"))
                 {
                     OnChanged("SchreiberbildVisible");
                 }
-                else if ((e.PropertyName == "Schreiberbild2Text") || (e.PropertyName == "SchreiberBild2Aktiv") ||
+                else if ((e.PropertyName == "Schreiberbild2Text") || (e.PropertyName == "SchreiberBild2Aktiv") || (e.PropertyName == "Schreiber2GruppenStatus") ||
                          (e.PropertyName == "Schreiber2Analogwert1") || (e.PropertyName == "Schreiber2Analogwert2") || (e.PropertyName == "Schreiber2Analogwert3") || (e.PropertyName == "Schreiber2Analogwert4") ||
                          (e.PropertyName == "Schreiber2Binerkanal1") || (e.PropertyName == "Schreiber2Binerkanal2") || (e.PropertyName == "Schreiber2Binerkanal3"))
                 {

@@ -34,9 +34,9 @@ namespace Renvenia.ViewModel
 
         protected override void ModelPropertyChangedRoutedEvent(object sender, PropertyChangedEventArgs e)
 		{
-            // Set when the layout description arrives; never reset here, so after a switch of
-            // BildIndex it stays true from the earlier screen.
-            if (e.PropertyName == "ProzessbildXml")
+            // Set when the layout description of the current screen arrives; a late answer for the
+            // screen before a switch of BildIndex does not count.
+            if (e.PropertyName == "ProzessbildXml" && sender == m_ProzessbildXmlModel)
             {
                 bXMLGeladen = true;
             } 

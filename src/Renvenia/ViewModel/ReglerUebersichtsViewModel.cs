@@ -228,12 +228,16 @@ namespace Renvenia.ViewModel
                 AddModelToKommunikation(m_ReglerModels[1]);
 
                 // Notifications are raised only after the new models are registered, so bindings
-                // read models that are already being polled. The buttons get the new commands too,
-                // so page n opens loops 2n and 2n+1.
+                // read models that are already being polled. The buttons get the new commands, labels
+                // and contacts too, so page n shows and opens loops 2n and 2n+1.
                 OnChanged("Regler1");
                 OnChanged("Regler2");
                 OnChanged("CommandOpenRegler1");
                 OnChanged("CommandOpenRegler2");
+                OnChanged("BezeichnerReglerErsterRegler");
+                OnChanged("BezeichnerReglerZweiterRegler");
+                OnChanged("SteuerkontakteRegler1Visibility");
+                OnChanged("SteuerkontakteRegler2Visibility");
             }
         }
 

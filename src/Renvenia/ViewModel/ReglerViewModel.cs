@@ -91,12 +91,13 @@ namespace Renvenia.ViewModel
                 }
                 m_Model = new ReglerModel(RenveniaDiconModultabelle.ModulAdresseDicon, m_ReglerIndex);
                 AddModelToKommunikation(m_Model);
-                // Bargraph visibility depends on the new model's ReglerArt, so it is refreshed
-                // together with Model.
+                // Bargraph visibility depends on the new model's ReglerArt and the header on its
+                // text, so they are refreshed together with Model.
                 this.OnChanged("Model");
                 this.OnChanged("BargraphVisible");
                 this.OnChanged("BargraphDifferenzVisible");
                 this.OnChanged("SteuerkontakteVisibility");
+                this.OnChanged("HeaderText");
             }
         }
 

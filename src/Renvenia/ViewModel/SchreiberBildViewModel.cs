@@ -1686,18 +1686,19 @@ namespace Renvenia.ViewModel
 
         #region Analogwertfarben 1 bis 4
         /// <summary>
-        /// A min alarm takes precedence over a max alarm. Without either alarm, the channel's
-        /// configured colour is used. The result is a colour index, not a colour.
+        /// A min alarm takes precedence over a max alarm; in history mode the alarms of the cursor
+        /// row count. Without either alarm, the channel's configured colour is used. The result is a
+        /// colour index, not a colour.
         /// </summary>
         public int FarbeAnalogwert1
         {
             get
             {
-                if (this.Model.AlarmMinAnalogwert1.bWert)
+                if (this.AlarmMinAnalogwert1.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMinAlarm.iWert;
                 }
-                else if (this.Model.AlarmMaxAnalogwert1.bWert)
+                else if (this.AlarmMaxAnalogwert1.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMaxAlarm.iWert;
                 }
@@ -1713,11 +1714,11 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.AlarmMinAnalogwert2.bWert)
+                if (this.AlarmMinAnalogwert2.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMinAlarm.iWert;
                 }
-                else if (this.Model.AlarmMaxAnalogwert2.bWert)
+                else if (this.AlarmMaxAnalogwert2.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMaxAlarm.iWert;
                 }
@@ -1731,11 +1732,11 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.AlarmMinAnalogwert3.bWert)
+                if (this.AlarmMinAnalogwert3.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMinAlarm.iWert;
                 }
-                else if (this.Model.AlarmMaxAnalogwert3.bWert)
+                else if (this.AlarmMaxAnalogwert3.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMaxAlarm.iWert;
                 }
@@ -1749,11 +1750,11 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.AlarmMinAnalogwert4.bWert)
+                if (this.AlarmMinAnalogwert4.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMinAlarm.iWert;
                 }
-                else if (this.Model.AlarmMaxAnalogwert4.bWert)
+                else if (this.AlarmMaxAnalogwert4.bWert)
                 {
                     return this.ModelAlarmFarben.FarbeMaxAlarm.iWert;
                 }
@@ -2260,8 +2261,11 @@ namespace Renvenia.ViewModel
             {
                 if (HistorischeDarstellung)
                 {
-                    // The title shows the date and time of the cursor row.
+                    // The title shows the date and time of the cursor row, and stays empty
+                    // without one, as the grid labels do.
                     DateTime zeit = HistorieModel.ZeitstempelAnZeilenNummer((int)TimelinePositon.Top);
+                    if (zeit == DateTime.MinValue) // kein zugehöriger Zeitstempel
+                        return "";
 
                     RenveniaDiconDatumUhrzeit renveniaZeit = new RenveniaDiconDatumUhrzeit(zeit);
 

@@ -71,8 +71,8 @@ namespace Renvenia.ViewModel
         }
 
         /// <summary>
-        /// Only the alarm and fault values feed the bell state, so no other model change is
-        /// forwarded to the view.
+        /// The alarm and fault values feed the bell state; the function keys and the home setting
+        /// decide slots 3 and 4.
         /// </summary>
         protected override void ModelPropertyChangedRoutedEvent(object sender, PropertyChangedEventArgs e)
         {
@@ -81,7 +81,15 @@ namespace Renvenia.ViewModel
             {
                 OnChanged("GlockenZustand");
             }
-            
+            if ((e.PropertyName == "Funktionstaste1") || (e.PropertyName == "Funktionstaste2") || (e.PropertyName == "HomeButtonEinstellung"))
+            {
+                OnChanged("Button3BedienringVisibility");
+                OnChanged("Button3LeerVisibility");
+                OnChanged("Button3HomeVisibility");
+                OnChanged("Button4LeerVisibility");
+                OnChanged("Button4HomeVisibility");
+                OnChanged("Button4BedienringVisibility");
+            }
         }
 
         public ToolbarModel Model
@@ -299,7 +307,7 @@ namespace Renvenia.ViewModel
 
         /// <summary>
         /// In Standard and SchreiberBild the empty placeholder fills slot 3 whenever function key 1
-        /// is not the ring button, keeping the slot occupied.
+        /// puts neither the ring button nor a shown home button there, keeping the slot occupied.
         /// </summary>
         public Visibility Button3LeerVisibility
         {
@@ -311,11 +319,10 @@ namespace Renvenia.ViewModel
                     case ToolbarVariante.Standard:
                     case ToolbarVariante.SchreiberBild:
 
-                        // This test is only against 1, so with function key 1 set to 2 and the
-                        // home button enabled both the placeholder and the home button are
-                        // visible; the view lays the home button over the placeholder.
+                        // With function key 1 set to 2 and the home button enabled the home
+                        // button takes the slot, as the ring button does with 1.
                         if (m_ModelBedienring.Funktionstaste1.iWert != 1)
-                            bVisible = true;
+                            bVisible = !(m_ModelBedienring.Funktionstaste1.iWert == 2 && m_ModelBedienring.HomeButtonEinstellung.iWert != 0);
                         else
                             bVisible = false;
                             break;
@@ -411,8 +418,9 @@ namespace Renvenia.ViewModel
         #endregion
         #region BUTTON 4
         /// <summary>
-        /// Slot 4 is empty in Standard and SchreiberBild unless function key 2 is the home button
-        /// and the home setting is not 0, mirroring Button4HomeVisibility.
+        /// Slot 4 is empty in Standard and SchreiberBild unless function key 2 is the ring button, or
+        /// the home button with a home setting other than 0, mirroring Button4BedienringVisibility
+        /// and Button4HomeVisibility.
         /// </summary>
         public Visibility Button4LeerVisibility
         {
@@ -423,10 +431,9 @@ namespace Renvenia.ViewModel
                 {
                     case ToolbarVariante.Standard:
                     case ToolbarVariante.SchreiberBild:
-                        // Function key 2 set to 1 (ring button) still yields the placeholder here,
-                        // so it overlaps Button4BedienringVisibility in that case.
+                        // Function key 2 set to 1 puts the ring button in the slot instead.
                         if (m_ModelBedienring.Funktionstaste2.iWert != 2)
-                            bVisible = true;
+                            bVisible = m_ModelBedienring.Funktionstaste2.iWert != 1;
                         else if (m_ModelBedienring.HomeButtonEinstellung.iWert == 0)
                             bVisible = true;
                         else
@@ -574,7 +581,7 @@ namespace Renvenia.ViewModel
                         bVisible = true;
                         break;
                     case ToolbarVariante.SchreiberBild:
-                        bVisible = true;
+                        bVisible = false; // der History-Button belegt den Platz
                         break;
                     case ToolbarVariante.History:
                         bVisible = false;
