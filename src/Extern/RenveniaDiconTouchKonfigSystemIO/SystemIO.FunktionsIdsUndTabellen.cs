@@ -24,11 +24,6 @@ namespace Extern.RenveniaDiconTouchKonfigSystemIO
         public const int MB161_selektoren_gesamtgeraet = 161;
 
         /// <summary>
-        /// Dieselbe Funktion wie <see cref="MB161_selektoren_gesamtgeraet"/>.
-        /// </summary>
-        public const int MB161 = MB161_selektoren_gesamtgeraet;
-
-        /// <summary>
         /// Attribute der Analogselektoren (Instanz = Zeile in <see cref="AnalogSelectorIDTable"/>):
         /// Objekt 0 Bezeichner, 1 Temperatureingang, 3 Einheit, 4 Kommaformat, 5/6 Anzeigebereich Anfang/Ende.
         /// </summary>

@@ -141,7 +141,7 @@ namespace Extern.Zugriffsfunktionen
                 // enum would change which entry is read.
                 int einheitInt = (int)einheit;
                 attr = new RenveniaIdentifier(analogSelektor.ModulAdresse,
-                                                                SystemIO.MB161,
+                                                                SystemIO.MB161_selektoren_gesamtgeraet,
                                                                 0,
                                                                 1,
                                                                 einheitInt);
