@@ -182,7 +182,7 @@ namespace Extern.Zugriffsfunktionen
         /// </summary>
         public static string GetProzessbildDezimalTrennzeichen()
         {
-            return Lese(2, 0, 3, 0).Wert;
+            return Lese(HandleControllerElement.ObjektTypIdKommunikationsadaptionsliste, 0, 3, 0).Wert;
         }
 
         /// <summary>
