@@ -29,7 +29,7 @@ namespace Extern.RenveniaDiconTouchKonfigSystemIO
             // The limit 444 must match the length of the entry arrays. Because ID is unsigned,
             // this one comparison also rules out negative indexes, so 444 or more returns -1
             // instead of throwing.
-            if (ID < 444) { Ergebnis = FktIndexDICON[ID]; }
+            if (ID < FktIndexDICON.Length) { Ergebnis = FktIndexDICON[ID]; }
             return Ergebnis;
         }
 
@@ -40,14 +40,14 @@ namespace Extern.RenveniaDiconTouchKonfigSystemIO
         public static int GetFktIndex2IDDICON(uint ID)
         {
             int Ergebnis = -1;
-            if (ID < 444) { Ergebnis = FktIndex2IDDICON[ID]; }
+            if (ID < FktIndex2IDDICON.Length) { Ergebnis = FktIndex2IDDICON[ID]; }
             return Ergebnis;
         }
 
         public static int GetGerFkt_IDFktDICON(uint ID)
         {
             int Ergebnis = -1;
-            if (ID < 444) { Ergebnis = GerFkt_IDFktDICON[ID]; }
+            if (ID < GerFkt_IDFktDICON.Length) { Ergebnis = GerFkt_IDFktDICON[ID]; }
             return Ergebnis;
         }
 
@@ -56,7 +56,7 @@ namespace Extern.RenveniaDiconTouchKonfigSystemIO
             int Ergebnis = -1;
             // The limit 148 matches the device function arrays, not the entries: ID 200 returns -1
             // here but is valid for the entry getters.
-            if (ID < 148) { Ergebnis = GerFktToFirstFktDICON[ID]; }
+            if (ID < GerFktToFirstFktDICON.Length) { Ergebnis = GerFktToFirstFktDICON[ID]; }
             return Ergebnis;
         }
 
@@ -65,13 +65,13 @@ namespace Extern.RenveniaDiconTouchKonfigSystemIO
             string Ergebnis = "";
             // An in-range slot never assigned holds null, so "" comes only from indexes of 148 or
             // more.
-            if (ID < 148) { Ergebnis = DateiTblKonfConstDICON[ID]; }
+            if (ID < DateiTblKonfConstDICON.Length) { Ergebnis = DateiTblKonfConstDICON[ID]; }
             return Ergebnis;
         }
         public static string GetDateiListeBeConstDICON(uint ID)
         {
             string Ergebnis = "";
-            if (ID < 148) { Ergebnis = DateiListeBeConstDICON[ID]; }
+            if (ID < DateiListeBeConstDICON.Length) { Ergebnis = DateiListeBeConstDICON[ID]; }
             return Ergebnis;
         }
         //--------------------------------------------------------------------------    
