@@ -534,7 +534,7 @@ namespace Extern.Zugriffsfunktionen
 
                 // The module address is replaced by the product code and the text line goes into
                 // the function-instance slot. The object instance is always 0.
-                RenveniaIdentifier hdrId = new RenveniaIdentifier(iModulProduktCode, (int)id.FunktionsId, index, (int)id.ObjektId, 0);
+                RenveniaIdentifier hdrId = new RenveniaIdentifier(iModulProduktCode, id.FunktionsId, index, id.ObjektId, 0);
 
                 RenveniaIdWertPaar hdrTxt = new RenveniaIdWertPaar(hdrId);
                 DatenWaechter.LeseId(hdrTxt);
