@@ -85,8 +85,7 @@ namespace Extern.Zugriffsfunktionen
 				DatenWaechter.LeseId(tmpPaar);
 				// The cast has no range check. A value without a matching TForm_Datum member is
 				// returned unchanged.
-				SystemIO.TForm_Datum df = (SystemIO.TForm_Datum)tmpPaar.iWert;
-				return df;
+				return (SystemIO.TForm_Datum)tmpPaar.iWert;
 			}
 		}
 	}
