@@ -323,14 +323,14 @@ namespace Extern.Zugriffsfunktionen
                 // The module address comes from the caller, not from the table, so the table
                 // lookup does not depend on the module address and only columns 1 to 4 are
                 // compared.
-                int p1 = analogSelektor.ModulAdresse;
-                int p2 = SystemIO.AnalogSelectorIDTable[i, 1];
-                int p3 = SystemIO.AnalogSelectorIDTable[i, 2];
-                int p4 = SystemIO.AnalogSelectorIDTable[i, 3];
-                int p5 = SystemIO.AnalogSelectorIDTable[i, 4];
+                int modulAdresse = analogSelektor.ModulAdresse;
+                int funktionsId = SystemIO.AnalogSelectorIDTable[i, 1];
+                int funktionsInstanz = SystemIO.AnalogSelectorIDTable[i, 2];
+                int objektId = SystemIO.AnalogSelectorIDTable[i, 3];
+                int objektInstanz = SystemIO.AnalogSelectorIDTable[i, 4];
                 // A selector is built for each row so the comparison goes through the selector
                 // equality operator rather than comparing fields one by one.
-                RenveniaSelektor tabledata = new RenveniaSelektor(p1, p2, p3, p4, p5);
+                RenveniaSelektor tabledata = new RenveniaSelektor(modulAdresse, funktionsId, funktionsInstanz, objektId, objektInstanz);
 
                 if (analogSelektor == tabledata)
                 {
@@ -357,17 +357,17 @@ namespace Extern.Zugriffsfunktionen
 
             if (selIndex >= 0)
             {
-                int p1 = analogSelektor.ModulAdresse;
+                int modulAdresse = analogSelektor.ModulAdresse;
                 // Columns 0 and 1 give the function id and function instance; column 2 is the
                 // object id for the minimum. The getter for the maximum uses column 3 instead.
-                int p2 = AnalogAlarmProzesswertIDTable[selIndex, 0];
-                int p3 = AnalogAlarmProzesswertIDTable[selIndex, 1];
-                int p4 = AnalogAlarmProzesswertIDTable[selIndex, 2];
+                int funktionsId = AnalogAlarmProzesswertIDTable[selIndex, 0];
+                int funktionsInstanz = AnalogAlarmProzesswertIDTable[selIndex, 1];
+                int objektId = AnalogAlarmProzesswertIDTable[selIndex, 2];
                 // The object instance is always 0 for these process-value identifiers.
-                int p5 = 0;
+                int objektInstanz = 0;
 
                 // A RenveniaSelektor is returned through the RenveniaIdentifier return type.
-                idSelektorAlamMin = new RenveniaSelektor(p1, p2, p3, p4, p5);
+                idSelektorAlamMin = new RenveniaSelektor(modulAdresse, funktionsId, funktionsInstanz, objektId, objektInstanz);
             }
 
             return idSelektorAlamMin;
@@ -387,15 +387,15 @@ namespace Extern.Zugriffsfunktionen
 
             if (selIndex >= 0)
             {
-                int p1 = analogSelektor.ModulAdresse;
-                int p2 = AnalogAlarmProzesswertIDTable[selIndex, 0];
-                int p3 = AnalogAlarmProzesswertIDTable[selIndex, 1];
+                int modulAdresse = analogSelektor.ModulAdresse;
+                int funktionsId = AnalogAlarmProzesswertIDTable[selIndex, 0];
+                int funktionsInstanz = AnalogAlarmProzesswertIDTable[selIndex, 1];
                 // Column 3 holds the object id for the maximum. Example: a row {171, 2, 2, 3}
                 // gives object id 2 for the minimum and object id 3 for the maximum.
-                int p4 = AnalogAlarmProzesswertIDTable[selIndex, 3];
-                int p5 = 0;
+                int objektId = AnalogAlarmProzesswertIDTable[selIndex, 3];
+                int objektInstanz = 0;
 
-                idSelektorAlamMax = new RenveniaSelektor(p1, p2, p3, p4, p5);
+                idSelektorAlamMax = new RenveniaSelektor(modulAdresse, funktionsId, funktionsInstanz, objektId, objektInstanz);
             }
 
             return idSelektorAlamMax;
