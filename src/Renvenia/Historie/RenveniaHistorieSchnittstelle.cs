@@ -65,7 +65,7 @@ namespace Renvenia.Historie
         /// </summary>
         public void Erstabruf()
         {
-            m_ZoomFaktor.m_ZoomFaktor = RenveniaHistorieZoom.RenveniaZoomFaktor.EinsZuEins;
+            m_ZoomFaktor.ZoomFaktor = RenveniaHistorieZoom.RenveniaZoomFaktor.EinsZuEins;
             RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.Erstabruf, new RenveniaDatumUhrzeit(), m_ZoomFaktor, new RenveniaHistorieCursorposition(0), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
 
             AuftragAnHistorieSenden(oAuftrag);

@@ -7,12 +7,12 @@ namespace Renvenia.Historie
     {
         public RenveniaHistorieZoom()
         {
-            m_ZoomFaktor = RenveniaHistorieZoom.RenveniaZoomFaktor.EinsZuEins;
+            ZoomFaktor = RenveniaHistorieZoom.RenveniaZoomFaktor.EinsZuEins;
         }
 
         public RenveniaHistorieZoom(RenveniaZoomFaktor tZoom)
         {
-            m_ZoomFaktor = tZoom;
+            ZoomFaktor = tZoom;
         }
         
         public enum RenveniaZoomFaktor : int
@@ -26,7 +26,7 @@ namespace Renvenia.Historie
             EinsZuHundert,
         }
 
-        public RenveniaZoomFaktor m_ZoomFaktor { get; set; }
+        public RenveniaZoomFaktor ZoomFaktor { get; set; }
 
         /// <summary>
         /// Gibt den Zoomfaktor in der Art zurück, wie er auf einem RENVENIA-Historie-Schreiber dargestellt wird.
@@ -34,49 +34,49 @@ namespace Renvenia.Historie
         /// <returns>Zoomfaktor im Stringformat</returns>
         public string GetRenveniaFaktor()
         {
-            string BitMapText = "";
-            switch (m_ZoomFaktor)
+            string FaktorText = "";
+            switch (ZoomFaktor)
             {
                 case RenveniaZoomFaktor.EinsZuEins:
                     {
-                        BitMapText = ("1.0");
+                        FaktorText = ("1.0");
                     }
                     break;
 
                 case RenveniaZoomFaktor.EinsZuZwei:
                     {
-                        BitMapText = ("2.0");
+                        FaktorText = ("2.0");
                     }
                     break;
 
                 case RenveniaZoomFaktor.EinsZuFuenf:
                     {
-                        BitMapText = ("5.0");
+                        FaktorText = ("5.0");
                     }
                     break;
 
                 case RenveniaZoomFaktor.EinsZuZehn:
                     {
-                        BitMapText = ("10.0");
+                        FaktorText = ("10.0");
                     }
                     break;
                 case RenveniaZoomFaktor.EinsZuZwanzig:
                     {
-                        BitMapText = ("20.0");
+                        FaktorText = ("20.0");
                     }
                     break;
                 case RenveniaZoomFaktor.EinsZuFuenfzig:
                     {
-                        BitMapText = ("50.0");
+                        FaktorText = ("50.0");
                     }
                     break;
                 case RenveniaZoomFaktor.EinsZuHundert:
                     {
-                        BitMapText = ("100.0");
+                        FaktorText = ("100.0");
                     }
                     break;
             }
-            return BitMapText;
+            return FaktorText;
         }
 
         /// <summary>
@@ -86,49 +86,49 @@ namespace Renvenia.Historie
 
         public override string ToString()
         {
-            string BitMapText = "";
-            switch (m_ZoomFaktor)
+            string FaktorText = "";
+            switch (ZoomFaktor)
             {
                 case RenveniaZoomFaktor.EinsZuEins:
                     {
-                        BitMapText = ("1:1");
+                        FaktorText = ("1:1");
                     }
                     break;
 
                 case RenveniaZoomFaktor.EinsZuZwei:
                     {
-                        BitMapText = ("1:2");
+                        FaktorText = ("1:2");
                     }
                     break;
 
                 case RenveniaZoomFaktor.EinsZuFuenf:
                     {
-                        BitMapText = ("1:5");
+                        FaktorText = ("1:5");
                     }
                     break;
 
                 case RenveniaZoomFaktor.EinsZuZehn:
                     {
-                        BitMapText = ("1:10");
+                        FaktorText = ("1:10");
                     }
                     break;
                 case RenveniaZoomFaktor.EinsZuZwanzig:
                     {
-                        BitMapText = ("1:20");
+                        FaktorText = ("1:20");
                     }
                     break;
                 case RenveniaZoomFaktor.EinsZuFuenfzig:
                     {
-                        BitMapText = ("1:50");
+                        FaktorText = ("1:50");
                     }
                     break;
                 case RenveniaZoomFaktor.EinsZuHundert:
                     {
-                        BitMapText = ("1:100");
+                        FaktorText = ("1:100");
                     }
                     break;
             }
-            return BitMapText;
+            return FaktorText;
         }
 
     }
