@@ -66,14 +66,14 @@ namespace Renvenia.Historie
         public void Erstabruf()
         {
             m_ZoomFaktor.ZoomFaktor = RenveniaHistorieZoom.RenveniaZoomFaktor.EinsZuEins;
-            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.Erstabruf, new RenveniaDatumUhrzeit(), m_ZoomFaktor, new RenveniaHistorieCursorposition(0), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
+            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.Erstabruf, new RenveniaDatumUhrzeit(), m_ZoomFaktor, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.ObererBildschirmrand), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
 
             AuftragAnHistorieSenden(oAuftrag);
         }
 
         public void Rueckwaets(RenveniaDatumUhrzeit tDatumUhrzeit)
         {
-            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.RueckwaertsAbruf, tDatumUhrzeit, m_ZoomFaktor, new RenveniaHistorieCursorposition(0), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
+            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.RueckwaertsAbruf, tDatumUhrzeit, m_ZoomFaktor, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.ObererBildschirmrand), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
 
             AuftragAnHistorieSenden(oAuftrag);
         }
@@ -84,7 +84,7 @@ namespace Renvenia.Historie
         /// </summary>
         public void Vorwaerts(RenveniaDatumUhrzeit tDatumUhrzeit)
         {
-            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.VorwaertsAbruf, tDatumUhrzeit, m_ZoomFaktor, new RenveniaHistorieCursorposition(129), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
+            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.VorwaertsAbruf, tDatumUhrzeit, m_ZoomFaktor, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.UntererBildschirmrand), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
 
             AuftragAnHistorieSenden(oAuftrag);
         }
@@ -116,7 +116,7 @@ namespace Renvenia.Historie
         
         public void Suche(RenveniaDatumUhrzeit tDatumUhrzeit)
         {
-            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.Suchen, tDatumUhrzeit, m_ZoomFaktor, new RenveniaHistorieCursorposition(64), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
+            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.Suchen, tDatumUhrzeit, m_ZoomFaktor, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.BildschirmMitte), m_DelegateNeueHistorischeDaten, m_DelegateInArbeit);
 
             AuftragAnHistorieSenden(oAuftrag);
         }
@@ -127,7 +127,7 @@ namespace Renvenia.Historie
         /// </summary>
         public void Close()
         {
-            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.CloseHistorie, new RenveniaDatumUhrzeit(), m_ZoomFaktor, new RenveniaHistorieCursorposition(0), null, null);
+            RenveniaHistorieAuftrag oAuftrag = new RenveniaHistorieAuftrag(Renvenia.Historie.Verarbeitung.RenveniaHistorieAuftrag.HistorieAuftragsart.CloseHistorie, new RenveniaDatumUhrzeit(), m_ZoomFaktor, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.ObererBildschirmrand), null, null);
 
             AuftragAnHistorieSenden(oAuftrag);
 

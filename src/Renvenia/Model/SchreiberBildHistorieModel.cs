@@ -94,7 +94,7 @@ namespace Renvenia.Model
                 RenveniaDatumUhrzeit ZeitpunktZoom = AktuellerBildschirminhalt.getZeile(TimelinePosition).Zeitstempel;
                 // The cursor is always placed at position 64, whatever TimelinePosition was used
                 // to pick the timestamp.
-                RenveniaHistorieCursorposition Cursorposition = new RenveniaHistorieCursorposition(64);
+                RenveniaHistorieCursorposition Cursorposition = new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.BildschirmMitte);
                 m_HistoryManager.Zoom(Zoomfaktor, ZeitpunktZoom, Cursorposition);
             }
         }

@@ -53,9 +53,9 @@ namespace Renvenia.Historie.Verarbeitung
             // A forward fetch keeps the start time on the bottom row, so the rows above it are the
             // ones that have to exist. A backward fetch keeps it on the top row.
             if (richtung == AbrufRichtung.vorwaerts)
-                return getBildschim(zeit, new RenveniaHistorieCursorposition(129), out auftragsEmpfehlung);
+                return getBildschim(zeit, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.UntererBildschirmrand), out auftragsEmpfehlung);
             else
-                return getBildschim(zeit, new RenveniaHistorieCursorposition(0), out auftragsEmpfehlung);
+                return getBildschim(zeit, new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.ObererBildschirmrand), out auftragsEmpfehlung);
         }
 
 
@@ -156,7 +156,7 @@ namespace Renvenia.Historie.Verarbeitung
                 #region Werte NACH dem Ausgangspunkt suchen und ggf. nachfordern
                 // This is the number of rows needed below the start point so the screen reaches
                 // 130 rows. Example: cursor 64 needs 65 rows.
-                int iZeilenNachDemOffsetgebraucht = 129 - cursor.Position;
+                int iZeilenNachDemOffsetgebraucht = RenveniaHistorieCursorposition.UntererBildschirmrand - cursor.Position;
                 /// iZeilenNachDemOffsetVorhanden = Anzahl der Zeilen im Speicher - 1 - der Startindex der zu kopierenden Zeilen
                 iZeilenNachDemOffsetVorhanden = m_SpeicherListe.Count -1 - iAnfangsindex;
 
@@ -165,7 +165,7 @@ namespace Renvenia.Historie.Verarbeitung
                 {
                     // The end index is exclusive, so the screen covers 130 rows from
                     // iScreenAnfangsindex onward.
-                    iScreenEndindex = iScreenAnfangsindex + 130;
+                    iScreenEndindex = iScreenAnfangsindex + RenveniaHistorieCursorposition.AnzahlVertikaleBildpunkte;
                     Logger.Instance.Debug("[H#] Zeilen NACH Ausgangspunkt vorhanden (" + iScreenEndindex + ")");
                 }
                 else
@@ -185,9 +185,9 @@ namespace Renvenia.Historie.Verarbeitung
                             Logger.Instance.Debug("[H#] Endbereich einschränken (" + iScreenEndindex + ")");
                             // If the buffer holds fewer than 130 rows, the screen starts at 0 and
                             // comes out shorter.
-                            if (iScreenEndindex - 130 >= 0)
+                            if (iScreenEndindex - RenveniaHistorieCursorposition.AnzahlVertikaleBildpunkte >= 0)
                             {
-                                iScreenAnfangsindex = iScreenEndindex - 130;
+                                iScreenAnfangsindex = iScreenEndindex - RenveniaHistorieCursorposition.AnzahlVertikaleBildpunkte;
                             }
                             else
                             {
@@ -234,7 +234,7 @@ namespace Renvenia.Historie.Verarbeitung
                         else
                             Logger.Instance.Debug("[H#] Zeit außerhalb (unter) der Historie gesucht.");
                         RenveniaDatumUhrzeit korrektezeit = aeltesteZeile.Zeitstempel;
-                        RenveniaHistorieCursorposition korrektesCursor = new RenveniaHistorieCursorposition(0);
+                        RenveniaHistorieCursorposition korrektesCursor = new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.ObererBildschirmrand);
                         return this.getBildschim(korrektezeit, korrektesCursor, out auftragsEmpfehlung);
                     }
                     else if (zeit > juengsteZeile.Zeitstempel)
@@ -244,7 +244,7 @@ namespace Renvenia.Historie.Verarbeitung
                         else
                             Logger.Instance.Debug("[H#] Zeit außerhalb (über) der Historie gesucht.");
                         RenveniaDatumUhrzeit korrektezeit = juengsteZeile.Zeitstempel;
-                        RenveniaHistorieCursorposition korrektesCursor = new RenveniaHistorieCursorposition(0);
+                        RenveniaHistorieCursorposition korrektesCursor = new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.ObererBildschirmrand);
                         return this.getBildschim(korrektezeit, korrektesCursor, out auftragsEmpfehlung);
                     }
 
@@ -268,7 +268,7 @@ namespace Renvenia.Historie.Verarbeitung
                         Logger.Instance.Debug("[H#] Zeitpunkt wurde auf "+ korrektezeit +" korrigiert");
                         // The recursion uses an existing timestamp, so the lookup finds it and the
                         // recursion ends after one more call.
-                        RenveniaHistorieCursorposition korrektesCursor = new RenveniaHistorieCursorposition(64);
+                        RenveniaHistorieCursorposition korrektesCursor = new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.BildschirmMitte);
                         return this.getBildschim(korrektezeit, korrektesCursor,out auftragsEmpfehlung);
                     }
                     else
