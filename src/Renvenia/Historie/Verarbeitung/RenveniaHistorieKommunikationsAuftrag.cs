@@ -482,11 +482,11 @@ namespace Renvenia.Historie.Verarbeitung
                             new RenveniaSchreiberGruppenAttribute(iGruppenAttribut);
 
                         Collection<Double> fWert = new Collection<Double>();
-                        String strString = "";
+                        String strWert = "";
                         for (int j = 0; j < analoge.Length; ++j)
                         {
-                            strString = RenveniaStringWandlungen.HtmlCodierungWandeln(analoge[j].Float[i]);
-                            fWert.Add(RenveniaStringWandlungen.ConvertStringToDouble(strString));
+                            strWert = RenveniaStringWandlungen.HtmlCodierungWandeln(analoge[j].Float[i]);
+                            fWert.Add(RenveniaStringWandlungen.ConvertStringToDouble(strWert));
                         }
 
                         Collection<Double> iPixel = new Collection<Double>();

@@ -255,13 +255,13 @@ namespace Renvenia.Historie.Verarbeitung
                         RenveniaDatumUhrzeit korrektezeit = null;
                         // Because the list is ordered newest first, the first row older than the
                         // requested time is the nearest older neighbour.
-                        foreach (RenveniaSchreiberBildschirmZeile obj in m_SpeicherListe)
+                        foreach (RenveniaSchreiberBildschirmZeile zeile in m_SpeicherListe)
                         {
                             //wenn ein früherer Wert als erwünscht gefunden wird
                             //übernimm die Zeit dafür.
-                            if(obj.Zeitstempel.DatumUhrzeit < zeit.DatumUhrzeit)
+                            if(zeile.Zeitstempel.DatumUhrzeit < zeit.DatumUhrzeit)
                             {
-                                korrektezeit = obj.Zeitstempel;
+                                korrektezeit = zeile.Zeitstempel;
                                 break;
                             }
                         }

@@ -108,11 +108,11 @@ namespace Renvenia.Historie.Verarbeitung
                     lock (m_AuftragsListe)
                     {
                         //Wenn ein beenden-Auftrag vorliegt, alle anderen verwerfen
-                        foreach (RenveniaHistorieAuftrag obj in m_AuftragsListe)  
+                        foreach (RenveniaHistorieAuftrag vorliegenderAuftrag in m_AuftragsListe)  
                         {
                             // A close job anywhere in the list ends the worker thread at once,
                             // even if other jobs are still pending.
-                            if (obj.Auftragsart == RenveniaHistorieAuftrag.HistorieAuftragsart.CloseHistorie)
+                            if (vorliegenderAuftrag.Auftragsart == RenveniaHistorieAuftrag.HistorieAuftragsart.CloseHistorie)
                             {
                                 CloseHistorie();
 
