@@ -101,10 +101,10 @@ namespace Renvenia.Model
                 // whole lifetime.
                 if (m_AuftragsListe.Count == 0)
                 {
-                    foreach (KeyValuePair<string, ModelFileWrapper> obj in FileDictionary)
+                    foreach (KeyValuePair<string, ModelFileWrapper> eintrag in FileDictionary)
                     {
                         RenveniaKommunikationsAuftragXmlFile auftrag = new RenveniaKommunikationsAuftragXmlFile(this, this, this.ModulAdresse, GezipptUebertragen);
-                        auftrag.PushFileName(obj.Value.FileName);
+                        auftrag.PushFileName(eintrag.Value.FileName);
                         RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
                         // The status is set before the handler is attached, so this change is not
                         // reported to the handler.
@@ -132,14 +132,14 @@ namespace Renvenia.Model
                 {
                     //Optimierter Ablauf wegen lokal gespeicherten Daten verzichtet auf redundantes Schreiben in
                     //die Datenbank
-                    foreach (KeyValuePair<string, ModelFileWrapper> obj in FileDictionary)
+                    foreach (KeyValuePair<string, ModelFileWrapper> eintrag in FileDictionary)
                     {
                         // The finished job is matched to its dictionary entry by file name. The
                         // entry's key is used as the name of the changed property.
-                        if (obj.Value.FileName == auftrag.FileName)
+                        if (eintrag.Value.FileName == auftrag.FileName)
                         {
                             //In Datenbank schreiben
-                            if (obj.Value.InDatenbankSchreiben)
+                            if (eintrag.Value.InDatenbankSchreiben)
                             {
                                 RenveniaDatenbankSchnittstelle dbif = RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz();
                                 int moduladresse = RenveniaDiconModultabelle.ModulAdresseDicon;
@@ -152,10 +152,10 @@ namespace Renvenia.Model
                             //Stream ablegen
                             else
                             {
-                                obj.Value.ioStream = auftrag.ioStream;
+                                eintrag.Value.ioStream = auftrag.ioStream;
                             }
 
-                            OnChanged(obj.Key);
+                            OnChanged(eintrag.Key);
                             break;
                         }
                     }

@@ -146,32 +146,32 @@ namespace Renvenia.Model
             add
             {
                 PropertyChangedEventHandler handler = myPropertyChanged;
-                PropertyChangedEventHandler newHandler;
+                PropertyChangedEventHandler expectedHandler;
                 do
                 {
-                    newHandler = handler;
-                    PropertyChangedEventHandler x = (PropertyChangedEventHandler)Delegate.Combine(
-                                           newHandler, value);
+                    expectedHandler = handler;
+                    PropertyChangedEventHandler combinedHandler = (PropertyChangedEventHandler)Delegate.Combine(
+                                           expectedHandler, value);
                     // Compare-and-swap
                     handler = System.Threading.Interlocked
-                    .CompareExchange<PropertyChangedEventHandler>(ref myPropertyChanged, x, newHandler);
-                } while (handler != newHandler);
+                    .CompareExchange<PropertyChangedEventHandler>(ref myPropertyChanged, combinedHandler, expectedHandler);
+                } while (handler != expectedHandler);
             }
             // Removing uses the same retry loop as adding. Removing a handler that was never added
             // leaves the list unchanged.
             remove
             {
                 PropertyChangedEventHandler handler = myPropertyChanged;
-                PropertyChangedEventHandler newHandler;
+                PropertyChangedEventHandler expectedHandler;
                 do
                 {
-                    newHandler = handler;
-                    PropertyChangedEventHandler x = (PropertyChangedEventHandler)Delegate.Remove(
-                                           newHandler, value);
+                    expectedHandler = handler;
+                    PropertyChangedEventHandler reducedHandler = (PropertyChangedEventHandler)Delegate.Remove(
+                                           expectedHandler, value);
                     // Compare-and-swap
                     handler = System.Threading.Interlocked
-                    .CompareExchange<PropertyChangedEventHandler>(ref myPropertyChanged, x, newHandler);
-                } while (handler != newHandler);
+                    .CompareExchange<PropertyChangedEventHandler>(ref myPropertyChanged, reducedHandler, expectedHandler);
+                } while (handler != expectedHandler);
             }
         }
         #endregion

@@ -134,12 +134,12 @@ namespace Renvenia.Model
                 {
                     lock (kommView)
                     {
-                        KommunikationViewModel m = kommView.Resources["KommViewModel"] as KommunikationViewModel;
-                        if (m != null)
+                        KommunikationViewModel kommViewModel = kommView.Resources["KommViewModel"] as KommunikationViewModel;
+                        if (kommViewModel != null)
                         {
                             // AnzahlModels takes the list lock here on the UI thread, which waits
                             // while a polling pass is running.
-                            m.AnzahlModels = AnzahlModels;
+                            kommViewModel.AnzahlModels = AnzahlModels;
                         }
                     }
                 }
