@@ -289,9 +289,9 @@ namespace Renvenia.Model
         /// </summary>
         private string ConvertDouble2RenveniaDoubleString(double value)
         {
-            System.Globalization.NumberFormatInfo info1 = new System.Globalization.NumberFormatInfo();
-            info1.NumberDecimalSeparator = ".";
-            return Renvenia.Converter.Double2FormatedStringConverter.spezifischeStringWandlung((double)value, info1);
+            System.Globalization.NumberFormatInfo formatInfo = new System.Globalization.NumberFormatInfo();
+            formatInfo.NumberDecimalSeparator = ".";
+            return Renvenia.Converter.Double2FormatedStringConverter.spezifischeStringWandlung(value, formatInfo);
         }
 
 
