@@ -120,8 +120,7 @@ namespace Renvenia.Historie
         {
             get
             { 
-                bool bValid = Zeitstempel.isValid;
-                return bValid;
+                return Zeitstempel.isValid;
             }
         }
 
