@@ -20,6 +20,6 @@ namespace Renvenia.Model
         /// <summary>
         /// Reads the "ProzessbildXml" entry whatever the screen index was.
         /// </summary>
-        public ModelFileWrapper Prozessbild1Xml { get { return FileDictionary["ProzessbildXml"]; } }
+        public ModelFileWrapper ProzessbildXml { get { return FileDictionary["ProzessbildXml"]; } }
     }
 }
