@@ -94,7 +94,7 @@ namespace Renvenia.Model
                 RenveniaDatumUhrzeit ZeitpunktZoom = AktuellerBildschirminhalt.getZeile(TimelinePosition).Zeitstempel;
                 // The cursor is always placed at position 64, whatever TimelinePosition was used
                 // to pick the timestamp.
-                RenveniaHistorieCursorposition Cursorposition = new RenveniaHistorieCursorposition(64);
+                RenveniaHistorieCursorposition Cursorposition = new RenveniaHistorieCursorposition(RenveniaHistorieCursorposition.BildschirmMitte);
                 m_HistoryManager.Zoom(Zoomfaktor, ZeitpunktZoom, Cursorposition);
             }
         }
@@ -289,9 +289,9 @@ namespace Renvenia.Model
         /// </summary>
         private string ConvertDouble2RenveniaDoubleString(double value)
         {
-            System.Globalization.NumberFormatInfo info1 = new System.Globalization.NumberFormatInfo();
-            info1.NumberDecimalSeparator = ".";
-            return Renvenia.Converter.Double2FormatedStringConverter.spezifischeStringWandlung((double)value, info1);
+            System.Globalization.NumberFormatInfo formatInfo = new System.Globalization.NumberFormatInfo();
+            formatInfo.NumberDecimalSeparator = ".";
+            return Renvenia.Converter.Double2FormatedStringConverter.spezifischeStringWandlung(value, formatInfo);
         }
 
 
