@@ -51,7 +51,7 @@ namespace Renvenia.ViewModel
         /// <summary>
         /// Starts at the same row as TimeLineDefaultZeile.
         /// </summary>
-        private int m_TimelineZeilenNummer = 65;
+        private int m_TimelineZeilenNummer = TimeLineDefaultZeile;
 
         private bool m_MehrAlsEinKanalAktiv = false;
 
