@@ -12,6 +12,7 @@ using Renvenia.RenveniaBasics;
 using Renvenia.View;
 using Renvenia.Historie;
 using Renvenia.Command;
+using SystemIO = Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 
 namespace Renvenia.ViewModel
@@ -2094,7 +2095,7 @@ namespace Renvenia.ViewModel
             get
             {
                 // The min arrow appears only for type value 1. Every other type hides it.
-                if (this.Model.MinAlarmTypAnalogwert1.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert1.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2102,7 +2103,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MinAlarmTypAnalogwert2.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert2.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2110,7 +2111,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MinAlarmTypAnalogwert3.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert3.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2118,7 +2119,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MinAlarmTypAnalogwert4.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert4.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2130,7 +2131,7 @@ namespace Renvenia.ViewModel
             get
             {
                 // The max arrow appears only for type value 2. Every other type hides it.
-                if (this.Model.MaxAlarmTypAnalogwert1.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert1.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2138,7 +2139,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MaxAlarmTypAnalogwert2.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert2.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2146,7 +2147,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MaxAlarmTypAnalogwert3.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert3.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2154,7 +2155,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MaxAlarmTypAnalogwert4.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert4.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
