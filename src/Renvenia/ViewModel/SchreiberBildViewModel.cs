@@ -1516,7 +1516,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                double d = 0.0;
+                double grenzwert = 0.0;
                 double start = 0.0;
                 double ende = 100.0;
 
@@ -1525,57 +1525,56 @@ namespace Renvenia.ViewModel
                     case 0:
                         if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         }
                         break;
 
                     case 1:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         break;
 
                     case 2:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         break;
 
                     case 3:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         break;
 
                     case 4:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         break;
                 }
 
-                double u = displayPositionAusAnalogWertBerechnen(d, start, ende);
-                return u;
+                return displayPositionAusAnalogWertBerechnen(grenzwert, start, ende);
             }
         }
 
@@ -1586,7 +1585,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                double d = 0.0;
+                double grenzwert = 0.0;
                 double start = 0.0;
                 double ende = 100.0;
 
@@ -1595,57 +1594,56 @@ namespace Renvenia.ViewModel
                     case 0:
                         if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         }
                         break;
 
                     case 1:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         break;
 
                     case 2:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         break;
 
                     case 3:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         break;
 
                     case 4:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         break;
                 }
 
-                double u = displayPositionAusAnalogWertBerechnen(d, start, ende);
-                return u;
+                return displayPositionAusAnalogWertBerechnen(grenzwert, start, ende);
             }
         }
 
