@@ -687,11 +687,11 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 bool a1abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id);
                 bool a4abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id);
-                if ((a4abgeschaltet == false) && r == 3 && m_Kanalindex == 3) r = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
-                if (a1abgeschaltet == false && (r <= 2 || m_Kanalindex <= 2))
+                if ((a4abgeschaltet == false) && anzahlAktiv == 3 && m_Kanalindex == 3) anzahlAktiv = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
+                if (a1abgeschaltet == false && (anzahlAktiv <= 2 || m_Kanalindex <= 2))
                     return Visibility.Visible;
                 return Visibility.Collapsed;
             }
@@ -705,9 +705,9 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 bool a1abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id);
-                if (RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id) == false && (r <= 2 || m_Kanalindex <= 2 || (a1abgeschaltet && m_Kanalindex <= 3)))
+                if (RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id) == false && (anzahlAktiv <= 2 || m_Kanalindex <= 2 || (a1abgeschaltet && m_Kanalindex <= 3)))
                     return Visibility.Visible;
                 return Visibility.Collapsed;
             }
@@ -756,12 +756,12 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 bool a3abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id);
                 bool a4abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id);
-                if (r == 3 && a4abgeschaltet == false && m_Kanalindex <= 3) r = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
-                if (r == 4 && m_Kanalindex >= 3) r = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
-                if ((a3abgeschaltet == false && r <= 2) || m_Kanalindex == 3)
+                if (anzahlAktiv == 3 && a4abgeschaltet == false && m_Kanalindex <= 3) anzahlAktiv = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
+                if (anzahlAktiv == 4 && m_Kanalindex >= 3) anzahlAktiv = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
+                if ((a3abgeschaltet == false && anzahlAktiv <= 2) || m_Kanalindex == 3)
                     return Visibility.Visible;
                 return Visibility.Collapsed;
             }
@@ -777,13 +777,13 @@ namespace Renvenia.ViewModel
             get
             {
                 bool a4abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id);
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 if (m_Kanalindex != 0)
                 {
-                    if (r == 3 && m_Kanalindex == 4) r = 0;
-                    else if (r == 4 && m_Kanalindex >= 3) r = 0;
+                    if (anzahlAktiv == 3 && m_Kanalindex == 4) anzahlAktiv = 0;
+                    else if (anzahlAktiv == 4 && m_Kanalindex >= 3) anzahlAktiv = 0;
                 }
-                if (a4abgeschaltet == false && r <= 2) return Visibility.Visible;
+                if (a4abgeschaltet == false && anzahlAktiv <= 2) return Visibility.Visible;
                 return Visibility.Collapsed;
 
             }
@@ -797,8 +797,8 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
-                if (r > 2 && m_Kanalindex == 0) return true;
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
+                if (anzahlAktiv > 2 && m_Kanalindex == 0) return true;
 
                 return false;
             }
@@ -1817,9 +1817,9 @@ namespace Renvenia.ViewModel
         /// </summary>
         private void AktualisiereKanalIndex()
         {
-            int r = AnzahlAktiverAnalogwerte();
+            int anzahlAktiv = AnzahlAktiverAnalogwerte();
             Boolean suche = false;
-            if (r <= 2)
+            if (anzahlAktiv <= 2)
             {
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                 {
@@ -1850,9 +1850,9 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 Boolean ret = false;
-                if (r <= 1)
+                if (anzahlAktiv <= 1)
                 {
                     ret = false;
                  }
