@@ -978,34 +978,34 @@ namespace Renvenia.ViewModel
         /// Moves the selection to the next switched-on analog channel after m_Kanalindex, taking
         /// channels in the order 1 to 4. Index 0 is the combined view. With channels 1 and 3 on,
         /// repeated calls run 0 -&gt; 1 -&gt; 3 -&gt; 0. If every channel is off, the index always
-        /// returns to 0. The suche flag makes sure only the first match after the current index is
+        /// returns to 0. The gefunden flag makes sure only the first match after the current index is
         /// taken.
         /// </summary>
         private void OnNextChannelExecuted(object parameter)
         {
-            Boolean suche = false;
+            Boolean gefunden = false;
             if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
             {
-                if (m_Kanalindex <= 0 && !suche) { m_Kanalindex = 1; suche = true; }
+                if (m_Kanalindex <= 0 && !gefunden) { m_Kanalindex = 1; gefunden = true; }
             }
             if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
             {
-                if (m_Kanalindex <= 1 && !suche) { m_Kanalindex = 2; suche = true; }
+                if (m_Kanalindex <= 1 && !gefunden) { m_Kanalindex = 2; gefunden = true; }
             }
             if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
             {
-                if (m_Kanalindex <= 2 && !suche) { m_Kanalindex = 3; suche = true; }
+                if (m_Kanalindex <= 2 && !gefunden) { m_Kanalindex = 3; gefunden = true; }
             }
             // Channel 4 is tested together with the index in one condition, so this else branch
             // also runs when channel 4 is on but the index is already 4. That is what wraps the
             // cycle back to 0.
-            if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id) && m_Kanalindex <= 3 && !suche)
+            if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id) && m_Kanalindex <= 3 && !gefunden)
             {
-                m_Kanalindex = 4; suche = true;
+                m_Kanalindex = 4; gefunden = true;
             }
             else
             {
-                if (!suche) { m_Kanalindex = 0; suche = true; }
+                if (!gefunden) { m_Kanalindex = 0; gefunden = true; }
             }
             // The header and scale depend on m_Kanalindex, so they must be re-evaluated after
             // every step. When the index lands on 0, this call may also move it straight to a
@@ -1818,24 +1818,24 @@ namespace Renvenia.ViewModel
         private void AktualisiereKanalIndex()
         {
             int anzahlAktiv = AnzahlAktiverAnalogwerte();
-            Boolean suche = false;
+            Boolean gefunden = false;
             if (anzahlAktiv <= 2)
             {
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                 {
-                   if (!suche) { m_Kanalindex = 1; suche = true; }
+                   if (!gefunden) { m_Kanalindex = 1; gefunden = true; }
                 }
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
                 {
-                    if (!suche) { m_Kanalindex = 2; suche = true; }
+                    if (!gefunden) { m_Kanalindex = 2; gefunden = true; }
                 }
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
                 {
-                   if (!suche) { m_Kanalindex = 3; suche = true; }
+                   if (!gefunden) { m_Kanalindex = 3; gefunden = true; }
                 }
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id))
                 {
-                   if (!suche) { m_Kanalindex = 4; suche = true; }
+                   if (!gefunden) { m_Kanalindex = 4; gefunden = true; }
                 }
 
             }
