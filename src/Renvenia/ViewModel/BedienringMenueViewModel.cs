@@ -720,21 +720,20 @@ namespace Renvenia.ViewModel
         /// </summary>
         private Boolean Schreiber1AnalogBinareVorhanden()
         {
-            // Each flag is true when that channel's selector is switched off, despite the
-            // "Visibility" variable names.
-            Boolean analogwert1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert1.Id);
-            Boolean analogwert2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert2.Id);
-            Boolean analogwert3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert3.Id);
-            Boolean analogwert4Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert4.Id);
-            Boolean binaerkanal1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.SchreiberBinerkanal1.Id);
-            Boolean binaerkanal2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.SchreiberBinerkanal2.Id);
-            Boolean binaerkanal3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.SchreiberBinerkanal3.Id);
+            // Each flag is true when that channel's selector is switched off.
+            Boolean analogwert1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert1.Id);
+            Boolean analogwert2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert2.Id);
+            Boolean analogwert3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert3.Id);
+            Boolean analogwert4Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.SchreiberAnalogwert4.Id);
+            Boolean binaerkanal1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.SchreiberBinerkanal1.Id);
+            Boolean binaerkanal2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.SchreiberBinerkanal2.Id);
+            Boolean binaerkanal3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.SchreiberBinerkanal3.Id);
 
             // True when at least one analog value is in use, or at least one of the three binary
             // channels is in use. Example: all four analog values off and only binary channel 2 on
             // gives true; all seven off gives false.
-            if (analogwert1Visibility == false || analogwert2Visibility == false || analogwert3Visibility == false ||
-                analogwert4Visibility == false || !(binaerkanal1Visibility == true && binaerkanal2Visibility == true && binaerkanal3Visibility == true))
+            if (analogwert1Abgeschaltet == false || analogwert2Abgeschaltet == false || analogwert3Abgeschaltet == false ||
+                analogwert4Abgeschaltet == false || !(binaerkanal1Abgeschaltet == true && binaerkanal2Abgeschaltet == true && binaerkanal3Abgeschaltet == true))
             {
                 return true;
             }
@@ -749,16 +748,16 @@ namespace Renvenia.ViewModel
         /// </summary>
         private Boolean Schreiber2AnalogBinareVorhanden()
         {
-            Boolean analogwert1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert1.Id);
-            Boolean analogwert2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert2.Id);
-            Boolean analogwert3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert3.Id);
-            Boolean analogwert4Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert4.Id);
-            Boolean binaerkanal1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Schreiber2Binerkanal1.Id);
-            Boolean binaerkanal2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Schreiber2Binerkanal2.Id);
-            Boolean binaerkanal3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Schreiber2Binerkanal3.Id);
+            Boolean analogwert1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert1.Id);
+            Boolean analogwert2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert2.Id);
+            Boolean analogwert3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert3.Id);
+            Boolean analogwert4Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Schreiber2Analogwert4.Id);
+            Boolean binaerkanal1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Schreiber2Binerkanal1.Id);
+            Boolean binaerkanal2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Schreiber2Binerkanal2.Id);
+            Boolean binaerkanal3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Schreiber2Binerkanal3.Id);
 
-            if (analogwert1Visibility == false || analogwert2Visibility == false || analogwert3Visibility == false || 
-                analogwert4Visibility == false || !(binaerkanal1Visibility == true && binaerkanal2Visibility == true && binaerkanal3Visibility == true))
+            if (analogwert1Abgeschaltet == false || analogwert2Abgeschaltet == false || analogwert3Abgeschaltet == false || 
+                analogwert4Abgeschaltet == false || !(binaerkanal1Abgeschaltet == true && binaerkanal2Abgeschaltet == true && binaerkanal3Abgeschaltet == true))
             {
                 return true;
             }
@@ -774,18 +773,18 @@ namespace Renvenia.ViewModel
         private Boolean Uebersichtsbild1AnalogBinareVorhanden()
         {
             // Same rule as for the recorders, but with three analog values instead of four.
-            Boolean analogwert1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild1Analogwert1.Id);
-            Boolean analogwert2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild1Analogwert2.Id);
-            Boolean analogwert3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild1Analogwert3.Id);
-            Boolean binaerkanal1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild1Binarekontakte1.Id);
-            Boolean binaerkanal2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild1Binarekontakte2.Id);
-            Boolean binaerkanal3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild1Binarekontakte3.Id);
+            Boolean analogwert1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild1Analogwert1.Id);
+            Boolean analogwert2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild1Analogwert2.Id);
+            Boolean analogwert3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild1Analogwert3.Id);
+            Boolean binaerkanal1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild1Binarekontakte1.Id);
+            Boolean binaerkanal2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild1Binarekontakte2.Id);
+            Boolean binaerkanal3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild1Binarekontakte3.Id);
 
 
             // True when any of the three analog values or any of the three binary contacts is not
             // switched off; false only when all six are off.
-            if (analogwert1Visibility == false || analogwert2Visibility == false || analogwert3Visibility == false || 
-                !(binaerkanal1Visibility == true && binaerkanal2Visibility == true && binaerkanal3Visibility == true))
+            if (analogwert1Abgeschaltet == false || analogwert2Abgeschaltet == false || analogwert3Abgeschaltet == false || 
+                !(binaerkanal1Abgeschaltet == true && binaerkanal2Abgeschaltet == true && binaerkanal3Abgeschaltet == true))
             {
                 return true;
             }
@@ -800,16 +799,16 @@ namespace Renvenia.ViewModel
         /// </summary>
         private Boolean Uebersichtsbild2AnalogBinareVorhanden()
         {
-            Boolean analogwert1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild2Analogwert1.Id);
-            Boolean analogwert2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild2Analogwert2.Id);
-            Boolean analogwert3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild2Analogwert3.Id);
-            Boolean binaerkanal1Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild2Binarekontakte1.Id);
-            Boolean binaerkanal2Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild2Binarekontakte2.Id);
-            Boolean binaerkanal3Visibility = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild2Binarekontakte3.Id);
+            Boolean analogwert1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild2Analogwert1.Id);
+            Boolean analogwert2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild2Analogwert2.Id);
+            Boolean analogwert3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.Model.Uebersichtsbild2Analogwert3.Id);
+            Boolean binaerkanal1Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild2Binarekontakte1.Id);
+            Boolean binaerkanal2Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild2Binarekontakte2.Id);
+            Boolean binaerkanal3Abgeschaltet = Renvenia.RenveniaBasics.RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(this.m_Model.Uebersichtsbild2Binarekontakte3.Id);
 
 
-            if (analogwert1Visibility == false || analogwert2Visibility == false || analogwert3Visibility == false || 
-                !(binaerkanal1Visibility == true && binaerkanal2Visibility == true && binaerkanal3Visibility == true))
+            if (analogwert1Abgeschaltet == false || analogwert2Abgeschaltet == false || analogwert3Abgeschaltet == false || 
+                !(binaerkanal1Abgeschaltet == true && binaerkanal2Abgeschaltet == true && binaerkanal3Abgeschaltet == true))
             {
                 return true;
             }
