@@ -276,7 +276,7 @@ namespace Renvenia.ViewModel
                 bool bVisible = false;
                 // Function key 1 set to 1 means the operating-ring button; any other value hides
                 // it in every variant.
-                if (m_ModelBedienring.Funktionstaste1.iWert == 1)
+                if (m_ModelBedienring.Funktionstaste1.iWert == (int)SystemIO.TFktTaste.FBedienebene)
                 {
                     switch (ToolbarVariante)
                     {
@@ -321,8 +321,8 @@ namespace Renvenia.ViewModel
 
                         // With function key 1 set to 2 and the home button enabled the home
                         // button takes the slot, as the ring button does with 1.
-                        if (m_ModelBedienring.Funktionstaste1.iWert != 1)
-                            bVisible = !(m_ModelBedienring.Funktionstaste1.iWert == 2 && m_ModelBedienring.HomeButtonEinstellung.iWert != 0);
+                        if (m_ModelBedienring.Funktionstaste1.iWert != (int)SystemIO.TFktTaste.FBedienebene)
+                            bVisible = !(m_ModelBedienring.Funktionstaste1.iWert == (int)SystemIO.TFktTaste.FHomeTaste && m_ModelBedienring.HomeButtonEinstellung.iWert != (int)SystemIO.TBedienHomeButton._abgeschaltet);
                         else
                             bVisible = false;
                             break;
@@ -380,9 +380,9 @@ namespace Renvenia.ViewModel
                 bool bVisible = false;
                 // Function key 1 set to 2 means the home button, but only if the home setting is
                 // not 0.
-                if (m_ModelBedienring.Funktionstaste1.iWert == 2)
+                if (m_ModelBedienring.Funktionstaste1.iWert == (int)SystemIO.TFktTaste.FHomeTaste)
                 {
-                    if (m_ModelBedienring.HomeButtonEinstellung.iWert == 0)
+                    if (m_ModelBedienring.HomeButtonEinstellung.iWert == (int)SystemIO.TBedienHomeButton._abgeschaltet)
                     {
                         bVisible = false; // wenn die Homefunktion ausgeblendet sein soll
                     }
@@ -432,9 +432,9 @@ namespace Renvenia.ViewModel
                     case ToolbarVariante.Standard:
                     case ToolbarVariante.SchreiberBild:
                         // Function key 2 set to 1 puts the ring button in the slot instead.
-                        if (m_ModelBedienring.Funktionstaste2.iWert != 2)
-                            bVisible = m_ModelBedienring.Funktionstaste2.iWert != 1;
-                        else if (m_ModelBedienring.HomeButtonEinstellung.iWert == 0)
+                        if (m_ModelBedienring.Funktionstaste2.iWert != (int)SystemIO.TFktTaste.FHomeTaste)
+                            bVisible = m_ModelBedienring.Funktionstaste2.iWert != (int)SystemIO.TFktTaste.FBedienebene;
+                        else if (m_ModelBedienring.HomeButtonEinstellung.iWert == (int)SystemIO.TBedienHomeButton._abgeschaltet)
                             bVisible = true;
                         else
                             bVisible = false;
@@ -463,9 +463,9 @@ namespace Renvenia.ViewModel
                 bool bVisible = false;
                 // Same rule as slot 3, applied to function key 2: value 2 and a home setting other
                 // than 0 are both required.
-                if (m_ModelBedienring.Funktionstaste2.iWert == 2)
+                if (m_ModelBedienring.Funktionstaste2.iWert == (int)SystemIO.TFktTaste.FHomeTaste)
                 {
-                    if (m_ModelBedienring.HomeButtonEinstellung.iWert == 0)
+                    if (m_ModelBedienring.HomeButtonEinstellung.iWert == (int)SystemIO.TBedienHomeButton._abgeschaltet)
                     {
                         bVisible = false; // wenn die Homefunktion ausgeblendet sein soll
                     }
@@ -539,7 +539,7 @@ namespace Renvenia.ViewModel
                 bool bVisible = false;
                 // Function key 2 set to 1 puts the operating-ring button in slot 4, in the
                 // Standard and SchreiberBild variants only.
-                if (m_ModelBedienring.Funktionstaste2.iWert == 1)
+                if (m_ModelBedienring.Funktionstaste2.iWert == (int)SystemIO.TFktTaste.FBedienebene)
                 {
                     switch (ToolbarVariante)
                     {
