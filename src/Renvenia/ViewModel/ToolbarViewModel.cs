@@ -96,7 +96,7 @@ namespace Renvenia.ViewModel
         {
             get { return m_Model; }
         }
-        public BedienringMenueModel ModelBdienring
+        public BedienringMenueModel ModelBedienring
         {
             get { return m_ModelBedienring; }
         }
