@@ -6,6 +6,7 @@ using Renvenia.Model;
 using Renvenia.Command;
 using Renvenia.RenveniaBasics;
 using Extern.Zugriffsfunktionen;
+using SystemIO = Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 using Jillzhang.GifUtility;
 using System.Windows.Media;
 using System.Windows.Controls;
@@ -161,7 +162,7 @@ namespace Renvenia.ViewModel
             {
                 // Status codes used here are 0 Grundstellung, 1 Handmodus, 2 Vorlauf, 4 Run, 5
                 // Netzausfall and 6 Endesignal. Any other value shows none of these bitmaps.
-                if (this.Model.Geberstatus.iWert == 2) //Vorlauf!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GVORL) //Vorlauf!!!
                 {
                     return Visibility.Visible;
                 }
@@ -174,7 +175,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.Geberstatus.iWert == 6) //Endesignal!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GENDE) //Endesignal!!!
                 {
                     return Visibility.Visible;
                 }
@@ -187,7 +188,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.Geberstatus.iWert == 0) //GrundStellung!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GSTOP) //GrundStellung!!!
                 {
                     return Visibility.Visible;
                 }
@@ -200,7 +201,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.Geberstatus.iWert == 5) //Netzausfall!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GSTAND) //Netzausfall!!!
                 {
                     return Visibility.Visible;
                 }
@@ -213,7 +214,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.Geberstatus.iWert == 1) //Handmodus!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GHAND) //Handmodus!!!
                 {
                     return Visibility.Visible;
                 }
@@ -228,7 +229,7 @@ namespace Renvenia.ViewModel
             {
                 // In status 4, GeberPause decides between the run and pause bitmaps, so exactly
                 // one of the two is visible.
-                if (this.Model.Geberstatus.iWert == 4 && !this.Model.GeberPause.bWert) //Run ohne Pause!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GAUTO && !this.Model.GeberPause.bWert) //Run ohne Pause!!!
                 {
                     return Visibility.Visible;
                 }
@@ -241,7 +242,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.Geberstatus.iWert == 4 && this.Model.GeberPause.bWert) //Pause!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GAUTO && this.Model.GeberPause.bWert) //Pause!!!
                 {
                     return Visibility.Visible;
                 }
@@ -257,7 +258,7 @@ namespace Renvenia.ViewModel
             get
             {
                 // The section number is shown throughout status 4, whether paused or not.
-                if (this.Model.Geberstatus.iWert == 4) //Run!!!
+                if (this.Model.Geberstatus.iWert == (int)SystemIO.TGeberModus.GAUTO) //Run!!!
                 {
                     return Visibility.Visible;
                 }
