@@ -349,12 +349,12 @@ namespace Renvenia.ViewModel
             Image gifImage = null;
             if (imageStream != null)
             {
-                var imageDecoder = GIFDecoder.Decode(imageStream);
-                if (imageDecoder.Frames.Count == 0)
+                var gif = GIFDecoder.Decode(imageStream);
+                if (gif.Frames.Count == 0)
                 {
                     throw new System.NotSupportedException("Fehler bei der GIF-Wandlung");
                 }
-                if (imageDecoder.Frames.Count > 1)
+                if (gif.Frames.Count > 1)
                 {
                     throw new System.NotSupportedException("Animierte GIFs sind nicht erlaubt!");
                 }
@@ -362,9 +362,9 @@ namespace Renvenia.ViewModel
                 gifImage = new Image
                 {
                     Stretch = System.Windows.Media.Stretch.None,
-                    Width  = imageDecoder.Width,
-                    Height = imageDecoder.Height,
-                    Source = imageDecoder.Frames[0].Image
+                    Width  = gif.Width,
+                    Height = gif.Height,
+                    Source = gif.Frames[0].Image
                 };
 
                 // Rewound before closing; the decoded frame has already been taken.
