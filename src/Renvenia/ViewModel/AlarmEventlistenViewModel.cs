@@ -190,8 +190,7 @@ namespace Renvenia.ViewModel
                                 dataEntry.UhrzeitEintrag = match.Value;
 
                                 match = m_SymbolRegExp.Match(line);
-                                int zahl = Convert.ToInt16(match.Value);
-                                dataEntry.IconEintrag = (SystemIO.TPFEIL_EREIGNIS)zahl;
+                                dataEntry.IconEintrag = (SystemIO.TPFEIL_EREIGNIS)Convert.ToInt16(match.Value);
 
                                 match = m_DescriptionRegExp.Match(line);
                                 dataEntry.BeschreibungEintrag = RenveniaStringWandlungen.HtmlCodierungWandeln(match.Value);
