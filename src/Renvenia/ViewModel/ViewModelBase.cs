@@ -30,16 +30,16 @@ namespace Renvenia.ViewModel
         private void KommModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             IdentifierBasedModel kommMdl = sender as IdentifierBasedModel;
-            string s = e.PropertyName; // "EbeneSelektor";
+            string geaendertePropName = e.PropertyName; // "EbeneSelektor";
 
             // A change of "<Name>Selektor" points all properties ending in <Name> (label, decimal
             // format, display range, alarm limits and types, temperature input) at the identifiers
             // of the new selector.
-            if (s.Contains("Selektor"))
+            if (geaendertePropName.Contains("Selektor"))
             {
                 // Assumes the model holds a property with the changed name; a missing key throws.
-                RenveniaSelektor jSel = new RenveniaSelektor(kommMdl.PropertyDictionary[s].Wert);
-                string zielName = s.Replace("Selektor", "");
+                RenveniaSelektor jSel = new RenveniaSelektor(kommMdl.PropertyDictionary[geaendertePropName].Wert);
+                string zielName = geaendertePropName.Replace("Selektor", "");
 
                 setPropertyId(kommMdl, jSel, zielName);
                 string propertyName = "Bezeichner" + zielName;
@@ -92,16 +92,16 @@ namespace Renvenia.ViewModel
 
             }
 
-            else if (s.Contains("TemperaturEingang"))
+            else if (geaendertePropName.Contains("TemperaturEingang"))
             {
-                string zielName = s.Replace("TemperaturEingang", "");
+                string zielName = geaendertePropName.Replace("TemperaturEingang", "");
                 RenveniaSelektor jSel = null;
 
                 string selektorPropName = zielName + "Selektor";
                 if (kommMdl.PropertyDictionary.ContainsKey(selektorPropName))
                 {
                     jSel = new RenveniaSelektor(kommMdl.PropertyDictionary[selektorPropName].Wert);
-                    RenveniaIdWertPaar jIdWp = kommMdl.PropertyDictionary[s];
+                    RenveniaIdWertPaar jIdWp = kommMdl.PropertyDictionary[geaendertePropName];
 
                     if ((jIdWp.Id.IsInvalid() == false) && (jIdWp.WertIstGueltig == true))
                     {
