@@ -12,6 +12,7 @@ using Renvenia.RenveniaBasics;
 using Renvenia.View;
 using Renvenia.Historie;
 using Renvenia.Command;
+using SystemIO = Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO;
 
 
 namespace Renvenia.ViewModel
@@ -51,7 +52,7 @@ namespace Renvenia.ViewModel
         /// <summary>
         /// Starts at the same row as TimeLineDefaultZeile.
         /// </summary>
-        private int m_TimelineZeilenNummer = 65;
+        private int m_TimelineZeilenNummer = TimeLineDefaultZeile;
 
         private bool m_MehrAlsEinKanalAktiv = false;
 
@@ -686,11 +687,11 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 bool a1abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id);
                 bool a4abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id);
-                if ((a4abgeschaltet == false) && r == 3 && m_Kanalindex == 3) r = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
-                if (a1abgeschaltet == false && (r <= 2 || m_Kanalindex <= 2))
+                if ((a4abgeschaltet == false) && anzahlAktiv == 3 && m_Kanalindex == 3) anzahlAktiv = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
+                if (a1abgeschaltet == false && (anzahlAktiv <= 2 || m_Kanalindex <= 2))
                     return Visibility.Visible;
                 return Visibility.Collapsed;
             }
@@ -704,9 +705,9 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 bool a1abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id);
-                if (RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id) == false && (r <= 2 || m_Kanalindex <= 2 || (a1abgeschaltet && m_Kanalindex <= 3)))
+                if (RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id) == false && (anzahlAktiv <= 2 || m_Kanalindex <= 2 || (a1abgeschaltet && m_Kanalindex <= 3)))
                     return Visibility.Visible;
                 return Visibility.Collapsed;
             }
@@ -755,12 +756,12 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 bool a3abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id);
                 bool a4abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id);
-                if (r == 3 && a4abgeschaltet == false && m_Kanalindex <= 3) r = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
-                if (r == 4 && m_Kanalindex >= 3) r = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
-                if ((a3abgeschaltet == false && r <= 2) || m_Kanalindex == 3)
+                if (anzahlAktiv == 3 && a4abgeschaltet == false && m_Kanalindex <= 3) anzahlAktiv = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
+                if (anzahlAktiv == 4 && m_Kanalindex >= 3) anzahlAktiv = 2;// Wenn sich vorne was abschaltet, müssen wir die 4 verbergen.
+                if ((a3abgeschaltet == false && anzahlAktiv <= 2) || m_Kanalindex == 3)
                     return Visibility.Visible;
                 return Visibility.Collapsed;
             }
@@ -776,13 +777,13 @@ namespace Renvenia.ViewModel
             get
             {
                 bool a4abgeschaltet = RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id);
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 if (m_Kanalindex != 0)
                 {
-                    if (r == 3 && m_Kanalindex == 4) r = 0;
-                    else if (r == 4 && m_Kanalindex >= 3) r = 0;
+                    if (anzahlAktiv == 3 && m_Kanalindex == 4) anzahlAktiv = 0;
+                    else if (anzahlAktiv == 4 && m_Kanalindex >= 3) anzahlAktiv = 0;
                 }
-                if (a4abgeschaltet == false && r <= 2) return Visibility.Visible;
+                if (a4abgeschaltet == false && anzahlAktiv <= 2) return Visibility.Visible;
                 return Visibility.Collapsed;
 
             }
@@ -796,8 +797,8 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
-                if (r > 2 && m_Kanalindex == 0) return true;
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
+                if (anzahlAktiv > 2 && m_Kanalindex == 0) return true;
 
                 return false;
             }
@@ -977,34 +978,34 @@ namespace Renvenia.ViewModel
         /// Moves the selection to the next switched-on analog channel after m_Kanalindex, taking
         /// channels in the order 1 to 4. Index 0 is the combined view. With channels 1 and 3 on,
         /// repeated calls run 0 -&gt; 1 -&gt; 3 -&gt; 0. If every channel is off, the index always
-        /// returns to 0. The suche flag makes sure only the first match after the current index is
+        /// returns to 0. The gefunden flag makes sure only the first match after the current index is
         /// taken.
         /// </summary>
         private void OnNextChannelExecuted(object parameter)
         {
-            Boolean suche = false;
+            Boolean gefunden = false;
             if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
             {
-                if (m_Kanalindex <= 0 && !suche) { m_Kanalindex = 1; suche = true; }
+                if (m_Kanalindex <= 0 && !gefunden) { m_Kanalindex = 1; gefunden = true; }
             }
             if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
             {
-                if (m_Kanalindex <= 1 && !suche) { m_Kanalindex = 2; suche = true; }
+                if (m_Kanalindex <= 1 && !gefunden) { m_Kanalindex = 2; gefunden = true; }
             }
             if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
             {
-                if (m_Kanalindex <= 2 && !suche) { m_Kanalindex = 3; suche = true; }
+                if (m_Kanalindex <= 2 && !gefunden) { m_Kanalindex = 3; gefunden = true; }
             }
             // Channel 4 is tested together with the index in one condition, so this else branch
             // also runs when channel 4 is on but the index is already 4. That is what wraps the
             // cycle back to 0.
-            if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id) && m_Kanalindex <= 3 && !suche)
+            if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id) && m_Kanalindex <= 3 && !gefunden)
             {
-                m_Kanalindex = 4; suche = true;
+                m_Kanalindex = 4; gefunden = true;
             }
             else
             {
-                if (!suche) { m_Kanalindex = 0; suche = true; }
+                if (!gefunden) { m_Kanalindex = 0; gefunden = true; }
             }
             // The header and scale depend on m_Kanalindex, so they must be re-evaluated after
             // every step. When the index lands on 0, this call may also move it straight to a
@@ -1515,7 +1516,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                double d = 0.0;
+                double grenzwert = 0.0;
                 double start = 0.0;
                 double ende = 100.0;
 
@@ -1524,57 +1525,56 @@ namespace Renvenia.ViewModel
                     case 0:
                         if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id))
                         {
-                            d = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
+                            grenzwert = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         }
                         break;
 
                     case 1:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert1.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         break;
 
                     case 2:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert2.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         break;
 
                     case 3:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert3.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         break;
 
                     case 4:
-                        d = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
+                        grenzwert = m_Model.MinAlarmGrenzwertAnalogwert4.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         break;
                 }
 
-                double u = displayPositionAusAnalogWertBerechnen(d, start, ende);
-                return u;
+                return displayPositionAusAnalogWertBerechnen(grenzwert, start, ende);
             }
         }
 
@@ -1585,7 +1585,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                double d = 0.0;
+                double grenzwert = 0.0;
                 double start = 0.0;
                 double ende = 100.0;
 
@@ -1594,57 +1594,56 @@ namespace Renvenia.ViewModel
                     case 0:
                         if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         }
                         else if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id))
                         {
-                            d = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
+                            grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
                             start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                             ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         }
                         break;
 
                     case 1:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert1.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert1.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert1.dWert;
                         break;
 
                     case 2:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert2.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert2.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert2.dWert;
                         break;
 
                     case 3:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert3.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert3.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert3.dWert;
                         break;
 
                     case 4:
-                        d = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
+                        grenzwert = m_Model.MaxAlarmGrenzwertAnalogwert4.dWert;
                         start = m_Model.AnzeigebereichAnfangAnalogwert4.dWert;
                         ende = m_Model.AnzeigebereichEndeAnalogwert4.dWert;
                         break;
                 }
 
-                double u = displayPositionAusAnalogWertBerechnen(d, start, ende);
-                return u;
+                return displayPositionAusAnalogWertBerechnen(grenzwert, start, ende);
             }
         }
 
@@ -1818,25 +1817,25 @@ namespace Renvenia.ViewModel
         /// </summary>
         private void AktualisiereKanalIndex()
         {
-            int r = AnzahlAktiverAnalogwerte();
-            Boolean suche = false;
-            if (r <= 2)
+            int anzahlAktiv = AnzahlAktiverAnalogwerte();
+            Boolean gefunden = false;
+            if (anzahlAktiv <= 2)
             {
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert1.Id))
                 {
-                   if (!suche) { m_Kanalindex = 1; suche = true; }
+                   if (!gefunden) { m_Kanalindex = 1; gefunden = true; }
                 }
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert2.Id))
                 {
-                    if (!suche) { m_Kanalindex = 2; suche = true; }
+                    if (!gefunden) { m_Kanalindex = 2; gefunden = true; }
                 }
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert3.Id))
                 {
-                   if (!suche) { m_Kanalindex = 3; suche = true; }
+                   if (!gefunden) { m_Kanalindex = 3; gefunden = true; }
                 }
                 if (!RenveniaSelektorAbgeschaltet.IsSelekorAbgeschaltet(Model.Analogwert4.Id))
                 {
-                   if (!suche) { m_Kanalindex = 4; suche = true; }
+                   if (!gefunden) { m_Kanalindex = 4; gefunden = true; }
                 }
 
             }
@@ -1851,9 +1850,9 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                int r = AnzahlAktiverAnalogwerte();
+                int anzahlAktiv = AnzahlAktiverAnalogwerte();
                 Boolean ret = false;
-                if (r <= 1)
+                if (anzahlAktiv <= 1)
                 {
                     ret = false;
                  }
@@ -2094,7 +2093,7 @@ namespace Renvenia.ViewModel
             get
             {
                 // The min arrow appears only for type value 1. Every other type hides it.
-                if (this.Model.MinAlarmTypAnalogwert1.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert1.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2102,7 +2101,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MinAlarmTypAnalogwert2.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert2.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2110,7 +2109,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MinAlarmTypAnalogwert3.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert3.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2118,7 +2117,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MinAlarmTypAnalogwert4.iWert == 1) return System.Windows.Visibility.Visible;
+                if (this.Model.MinAlarmTypAnalogwert4.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MIN) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2130,7 +2129,7 @@ namespace Renvenia.ViewModel
             get
             {
                 // The max arrow appears only for type value 2. Every other type hides it.
-                if (this.Model.MaxAlarmTypAnalogwert1.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert1.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2138,7 +2137,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MaxAlarmTypAnalogwert2.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert2.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2146,7 +2145,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MaxAlarmTypAnalogwert3.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert3.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
@@ -2154,7 +2153,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                if (this.Model.MaxAlarmTypAnalogwert4.iWert == 2) return System.Windows.Visibility.Visible;
+                if (this.Model.MaxAlarmTypAnalogwert4.iWert == (int)SystemIO.TAlarmTyp._alarmtyp_MAX) return System.Windows.Visibility.Visible;
                 else return System.Windows.Visibility.Collapsed;
             }
         }
