@@ -71,22 +71,22 @@ namespace Renvenia.View
         {
             get
             {
-                if (BildIndex == (int)0)
+                if (BildIndex == 0)
                 {
                     return SystemIO.TBedienBildReset._ProzesBild;
                 }
                 else
-                    if (BildIndex == (int)1)
+                    if (BildIndex == 1)
                     {
                         return SystemIO.TBedienBildReset._ProzesBild2;
                     }
                     else
-                        if (BildIndex == (int)2)
+                        if (BildIndex == 2)
                         {
                             return SystemIO.TBedienBildReset._ProzesBild3;
                         }
                         else
-                            if (BildIndex == (int)3)
+                            if (BildIndex == 3)
                             {
                                 return SystemIO.TBedienBildReset._ProzesBild4;
                             }
@@ -246,8 +246,8 @@ namespace Renvenia.View
                     {
                         // The X position gets the same 2 pixel offset as the left edge of the
                         // clip. Y gets no offset because the clip starts at 0.
-                        double backgroundBmpLeft = (double)(m_Prozessbild.ProzessbildHintergrundBildPositionX+2);
-                        double backgroundBmpTop = (double)(m_Prozessbild.ProzessbildHintergrundBildPositionY);
+                        double backgroundBmpLeft = m_Prozessbild.ProzessbildHintergrundBildPositionX+2;
+                        double backgroundBmpTop = m_Prozessbild.ProzessbildHintergrundBildPositionY;
                         Canvas.SetLeft(backgroundBmp, backgroundBmpLeft);
                         Canvas.SetTop(backgroundBmp, backgroundBmpTop);
                         m_ProzessbildCanvas.Children.Add(backgroundBmp);
