@@ -399,11 +399,10 @@ namespace Renvenia.View
                 // was added before this, so it stays below them.
                 foreach (IProzessbildObjekt prozNeuesObjekt in m_ObjektListe)
                 {
-                    IProzessbildObjekt prozAlterObjekt = prozNeuesObjekt;
-                    if (prozAlterObjekt.GetType() == typeof(RenveniaProzessbildObjektRahmen) ||
-                        prozAlterObjekt.GetType() == typeof(RenveniaProzessbildObjektRechteck))
+                    if (prozNeuesObjekt.GetType() == typeof(RenveniaProzessbildObjektRahmen) ||
+                        prozNeuesObjekt.GetType() == typeof(RenveniaProzessbildObjektRechteck))
                     {
-                        m_ProzessbildCanvas.Children.Add(prozAlterObjekt.Graphics);
+                        m_ProzessbildCanvas.Children.Add(prozNeuesObjekt.Graphics);
                     }
                 }
 
@@ -413,11 +412,10 @@ namespace Renvenia.View
                 // the configuration.
                 foreach (IProzessbildObjekt prozNeuesObjekt in m_ObjektListe)
                 {
-                    IProzessbildObjekt prozAlterObjekt = prozNeuesObjekt;
-                    if (prozAlterObjekt.GetType() != typeof(RenveniaProzessbildObjektRahmen) &&
-                        prozAlterObjekt.GetType() != typeof(RenveniaProzessbildObjektRechteck))
+                    if (prozNeuesObjekt.GetType() != typeof(RenveniaProzessbildObjektRahmen) &&
+                        prozNeuesObjekt.GetType() != typeof(RenveniaProzessbildObjektRechteck))
                     {
-                        m_ProzessbildCanvas.Children.Add(prozAlterObjekt.Graphics);
+                        m_ProzessbildCanvas.Children.Add(prozNeuesObjekt.Graphics);
                     }
                 }
             }
