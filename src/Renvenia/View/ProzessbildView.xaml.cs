@@ -122,13 +122,13 @@ namespace Renvenia.View
         private static void BildIndexChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             ProzessbildView pView = (sender as ProzessbildView);
-            int dNewvalue = (int)e.NewValue;
+            int iNewvalue = (int)e.NewValue;
             // The view model is the one created in the resources of this view, so each view
             // instance has its own. The null check only covers a resource of a different type.
             ProzessbildViewModel pViewModel = (pView.Resources["ProzessbildViewModelDataSource"] as ProzessbildViewModel);
             if (pViewModel != null)
             {
-                pViewModel.BildIndex = dNewvalue;
+                pViewModel.BildIndex = iNewvalue;
             }
         }
 
