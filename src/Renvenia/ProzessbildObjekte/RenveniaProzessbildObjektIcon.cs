@@ -59,8 +59,6 @@ namespace Renvenia.ProzessbildObjekte
 
             this.Visibility = m_ProzessbildObjektReferenz.Visible(m_ObjektNummer);
             RenveniaTimeComponentT<bool> AktuellesBinaersignalAn = m_ProzessbildObjektReferenz.Boolwert(m_ObjektNummer);
-            // This local is never read; only Bildindex decides what is shown.
-            bool iconAnzeigen = AktuellesBinaersignalAn.Inhalt;
 
             int Bildindex = 0;
             if (AktuellesBinaersignalAn.Inhalt == true)
