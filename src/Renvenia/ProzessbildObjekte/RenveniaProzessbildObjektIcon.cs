@@ -112,11 +112,11 @@ namespace Renvenia.ProzessbildObjekte
         {
             // The device address serves as root; the file path is appended by plain string
             // concatenation, so the root needs its trailing separator.
-            Uri m_Root = RenveniaDiconModultabelle.IpAdresseDicon;
-            string m_path;
+            Uri root = RenveniaDiconModultabelle.IpAdresseDicon;
+            string path;
             // Example: index 3 gives "FS/PROBILD/BMP3.GIF".
-            m_path = m_PfadMitIcons + m_IconName + BitmapIndex.ToString() + m_IconEndung;
-            return new Uri(m_Root + m_path, UriKind.Absolute);
+            path = m_PfadMitIcons + m_IconName + BitmapIndex.ToString() + m_IconEndung;
+            return new Uri(root + path, UriKind.Absolute);
             
         }
     }
