@@ -63,9 +63,9 @@ namespace Renvenia.ProzessbildObjekte
 
             // The string and the stale flag come from one read, so the frozen state matches the
             // text shown.
-            RenveniaTimeComponentT<string> m_IntegerWertAktuell = m_ProzessbildObjektReferenz.IntegerwertString(m_ObjektNummer);
-            this.Text = m_IntegerWertAktuell.Inhalt;
-            ElementEinfrieren(m_IntegerWertAktuell.Veraltet);
+            RenveniaTimeComponentT<string> IntegerWertAktuell = m_ProzessbildObjektReferenz.IntegerwertString(m_ObjektNummer);
+            this.Text = IntegerWertAktuell.Inhalt;
+            ElementEinfrieren(IntegerWertAktuell.Veraltet);
 
         }
 
