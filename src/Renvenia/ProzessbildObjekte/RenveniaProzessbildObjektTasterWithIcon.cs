@@ -101,7 +101,7 @@ namespace Renvenia.ProzessbildObjekte
             // The URI is built from the device IP address and the relative path by plain string
             // concatenation, so the address part must end in a form the path can be appended to.
             System.Uri uri = RenveniaDiconModultabelle.IpAdresseDicon;
-            string bitmapname = "FS/PROBILD/BMP" + BitmapIndex.ToString() + m_IconEndung;
+            string bitmapname = m_PfadMitIcons + m_IconName + BitmapIndex.ToString() + m_IconEndung;
             return new System.Uri(uri + bitmapname, System.UriKind.Absolute);
         }
     }
