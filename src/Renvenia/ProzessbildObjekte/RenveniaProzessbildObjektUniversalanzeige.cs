@@ -102,8 +102,8 @@ namespace Renvenia.ProzessbildObjekte
             T_TEMPERATUR temperatureingangAktuell = (T_TEMPERATUR)temperatureingangAuslesen.iWert;
             // True whenever any temperature input is configured; this selects which unit attribute
             // is read.
-            var temperatureingangAnzahl = !(temperatureingangAktuell == T_TEMPERATUR._Temp_keine);
-            RenveniaTimeComponentT<bool> temperatureingangAnzahlAktuell = new RenveniaTimeComponentT<bool>(temperatureingangAnzahl, temperatureingangAuslesen.Stempel);
+            var temperatureingangVorhanden = !(temperatureingangAktuell == T_TEMPERATUR._Temp_keine);
+            RenveniaTimeComponentT<bool> temperatureingangVorhandenAktuell = new RenveniaTimeComponentT<bool>(temperatureingangVorhanden, temperatureingangAuslesen.Stempel);
             
             RenveniaIdWertPaar id2Wert = null;
             switch (anzeigeInhalt)
@@ -120,9 +120,9 @@ namespace Renvenia.ProzessbildObjekte
                 case ShowKonfigApiAttribut.EINHEIT_TXT:
                     // The unit is read only when the temperature setting is current, since a stale
                     // setting could pick the wrong unit attribute.
-                    if (temperatureingangAnzahlAktuell.Veraltet == false)
+                    if (temperatureingangVorhandenAktuell.Veraltet == false)
                     {
-                        id2Wert = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorEinheitAttribut(signalSelektor, temperatureingangAnzahlAktuell.Inhalt));
+                        id2Wert = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorEinheitAttribut(signalSelektor, temperatureingangVorhandenAktuell.Inhalt));
                     }
                     break;
                 case ShowKonfigApiAttribut.ALARM1_GRENZWERT:
