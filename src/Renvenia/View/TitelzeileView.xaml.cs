@@ -26,8 +26,8 @@ namespace Renvenia.View
          private static void TitelzeileTitelTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
          {
              TitelzeileView titelzeile = (sender as TitelzeileView);
-             string alarmText = (string)e.NewValue;
-             titelzeile.bezeichnerTitelzeile.Text = alarmText;
+             string titelText = (string)e.NewValue;
+             titelzeile.bezeichnerTitelzeile.Text = titelText;
          }
 
          public int Vorschub
