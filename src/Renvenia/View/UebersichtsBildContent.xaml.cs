@@ -58,9 +58,9 @@ namespace Renvenia.View
         /// </summary>
         static void BildIndexChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UebersichtsBildContent photoDetails = sender as UebersichtsBildContent;
+            UebersichtsBildContent uebersichtsBild = sender as UebersichtsBildContent;
             int bildindex = (int)e.NewValue;
-            UebersichtsViewModel viewModel = photoDetails.Resources["UebersichtsViewModelDataSource"] as UebersichtsViewModel;
+            UebersichtsViewModel viewModel = uebersichtsBild.Resources["UebersichtsViewModelDataSource"] as UebersichtsViewModel;
             if (viewModel != null)
                 viewModel.BildIndex = bildindex;
         }
