@@ -51,12 +51,12 @@ namespace Renvenia.View
         private static void DatenQuellePropertyChanged(DependencyObject sender,
             DependencyPropertyChangedEventArgs e)
         {
-            AlarmEventlistenView v = sender as AlarmEventlistenView;
+            AlarmEventlistenView view = sender as AlarmEventlistenView;
             AlarmEventlistenViewModel.DatenQuellenBeschreibung dqb =
                 (AlarmEventlistenViewModel.DatenQuellenBeschreibung)e.NewValue;
             // If the resource is missing or of another type, the change is ignored.
             AlarmEventlistenViewModel avm =
-                v.Resources["ViewModelDataSource"] as AlarmEventlistenViewModel;
+                view.Resources["ViewModelDataSource"] as AlarmEventlistenViewModel;
             if (avm != null)
             {
                 avm.DatenQuelle = dqb;
