@@ -28,10 +28,10 @@ namespace Renvenia.View
         {
             // Both bindings are flushed by hand so the view model holds the current text before
             // the command runs, even if neither box has lost focus.
-            BindingExpression be = BenutzernameTextbox.GetBindingExpression(TextBox.TextProperty);
-            be.UpdateSource();
-            BindingExpression be2 = PasswortTextbox.GetBindingExpression(PasswordBox.PasswordProperty);
-            be2.UpdateSource();
+            BindingExpression benutzernameBinding = BenutzernameTextbox.GetBindingExpression(TextBox.TextProperty);
+            benutzernameBinding.UpdateSource();
+            BindingExpression passwortBinding = PasswortTextbox.GetBindingExpression(PasswordBox.PasswordProperty);
+            passwortBinding.UpdateSource();
             BenutzernameTextbox.Focus();
         }
 
