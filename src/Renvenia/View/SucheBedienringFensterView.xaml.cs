@@ -138,11 +138,11 @@ namespace Renvenia.View
 
                     case BedienringAktion.HomeButton:
                         //hole Home-Button-Einstellungen
-                        TBedienHomeButton bild2Http = (TBedienHomeButton)m_bedienringViewModel.Model.HomeButtonEinstellung.iWert;
+                        TBedienHomeButton homeButtonEinstellung = (TBedienHomeButton)m_bedienringViewModel.Model.HomeButtonEinstellung.iWert;
                         TBedienBildReset zuoeffnendesBild2 = TBedienBildReset._letztesBild;
 
                         //suche das Fenster im Bedienring
-                        zuoeffnendesBild2 = HomeButtonBildErmitteln(bild2Http);
+                        zuoeffnendesBild2 = HomeButtonBildErmitteln(homeButtonEinstellung);
 
                         // öffne das Fenster
                         oeffneFenster(zuoeffnendesBild2);
