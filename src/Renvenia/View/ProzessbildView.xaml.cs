@@ -71,22 +71,22 @@ namespace Renvenia.View
         {
             get
             {
-                if (BildIndex == (int)0)
+                if (BildIndex == 0)
                 {
                     return SystemIO.TBedienBildReset._ProzesBild;
                 }
                 else
-                    if (BildIndex == (int)1)
+                    if (BildIndex == 1)
                     {
                         return SystemIO.TBedienBildReset._ProzesBild2;
                     }
                     else
-                        if (BildIndex == (int)2)
+                        if (BildIndex == 2)
                         {
                             return SystemIO.TBedienBildReset._ProzesBild3;
                         }
                         else
-                            if (BildIndex == (int)3)
+                            if (BildIndex == 3)
                             {
                                 return SystemIO.TBedienBildReset._ProzesBild4;
                             }
@@ -122,13 +122,13 @@ namespace Renvenia.View
         private static void BildIndexChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             ProzessbildView pView = (sender as ProzessbildView);
-            int dNewvalue = (int)e.NewValue;
+            int iNewvalue = (int)e.NewValue;
             // The view model is the one created in the resources of this view, so each view
             // instance has its own. The null check only covers a resource of a different type.
             ProzessbildViewModel pViewModel = (pView.Resources["ProzessbildViewModelDataSource"] as ProzessbildViewModel);
             if (pViewModel != null)
             {
-                pViewModel.BildIndex = dNewvalue;
+                pViewModel.BildIndex = iNewvalue;
             }
         }
 
@@ -246,8 +246,8 @@ namespace Renvenia.View
                     {
                         // The X position gets the same 2 pixel offset as the left edge of the
                         // clip. Y gets no offset because the clip starts at 0.
-                        double backgroundBmpLeft = (double)(m_Prozessbild.ProzessbildHintergrundBildPositionX+2);
-                        double backgroundBmpTop = (double)(m_Prozessbild.ProzessbildHintergrundBildPositionY);
+                        double backgroundBmpLeft = m_Prozessbild.ProzessbildHintergrundBildPositionX+2;
+                        double backgroundBmpTop = m_Prozessbild.ProzessbildHintergrundBildPositionY;
                         Canvas.SetLeft(backgroundBmp, backgroundBmpLeft);
                         Canvas.SetTop(backgroundBmp, backgroundBmpTop);
                         m_ProzessbildCanvas.Children.Add(backgroundBmp);
@@ -399,11 +399,10 @@ namespace Renvenia.View
                 // was added before this, so it stays below them.
                 foreach (IProzessbildObjekt prozNeuesObjekt in m_ObjektListe)
                 {
-                    IProzessbildObjekt prozAlterObjekt = prozNeuesObjekt;
-                    if (prozAlterObjekt.GetType() == typeof(RenveniaProzessbildObjektRahmen) ||
-                        prozAlterObjekt.GetType() == typeof(RenveniaProzessbildObjektRechteck))
+                    if (prozNeuesObjekt.GetType() == typeof(RenveniaProzessbildObjektRahmen) ||
+                        prozNeuesObjekt.GetType() == typeof(RenveniaProzessbildObjektRechteck))
                     {
-                        m_ProzessbildCanvas.Children.Add(prozAlterObjekt.Graphics);
+                        m_ProzessbildCanvas.Children.Add(prozNeuesObjekt.Graphics);
                     }
                 }
 
@@ -413,11 +412,10 @@ namespace Renvenia.View
                 // the configuration.
                 foreach (IProzessbildObjekt prozNeuesObjekt in m_ObjektListe)
                 {
-                    IProzessbildObjekt prozAlterObjekt = prozNeuesObjekt;
-                    if (prozAlterObjekt.GetType() != typeof(RenveniaProzessbildObjektRahmen) &&
-                        prozAlterObjekt.GetType() != typeof(RenveniaProzessbildObjektRechteck))
+                    if (prozNeuesObjekt.GetType() != typeof(RenveniaProzessbildObjektRahmen) &&
+                        prozNeuesObjekt.GetType() != typeof(RenveniaProzessbildObjektRechteck))
                     {
-                        m_ProzessbildCanvas.Children.Add(prozAlterObjekt.Graphics);
+                        m_ProzessbildCanvas.Children.Add(prozNeuesObjekt.Graphics);
                     }
                 }
             }
