@@ -18,8 +18,8 @@ namespace Ressorcen
 
         private void ZeichneBitmap()
         {
-            ExitBitmap TastaturBitmap = new ExitBitmap();
-            Add(TastaturBitmap);
+            ExitBitmap ExitBitmap1 = new ExitBitmap();
+            Add(ExitBitmap1);
         }
     }
 }

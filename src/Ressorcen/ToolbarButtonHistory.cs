@@ -18,8 +18,8 @@ namespace Ressorcen
 
         private void ZeichneBitmap()
         {
-            HistoryBitmap SchluesselBitmap = new HistoryBitmap();
-            Add(SchluesselBitmap);
+            HistoryBitmap HistoryBitmap1 = new HistoryBitmap();
+            Add(HistoryBitmap1);
         }
     }
 }
