@@ -55,10 +55,10 @@ namespace Ressorcen
 
 		private static void ButtonTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
-			ExitButton currentBackButton = sender as ExitButton;
+			ExitButton currentExitButton = sender as ExitButton;
 			string newName = e.NewValue as string;
 			// Assumes the sender is an ExitButton; a null value clears the label text.
-			currentBackButton.m_ExitText.Text = newName;
+			currentExitButton.m_ExitText.Text = newName;
 		}
 
 

@@ -52,21 +52,21 @@ namespace Ressorcen
         /// </summary>
         private static void ToolbarButtonAlarmZustandChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            ToolbarButtonAlarm newColors = (ToolbarButtonAlarm)sender;
+            ToolbarButtonAlarm alarmButton = (ToolbarButtonAlarm)sender;
             // A value outside the enum matches no case and leaves the bell colour unchanged.
             switch ((GlockenZustaende)e.NewValue)
             {
                 case GlockenZustaende.Normal:
-                    newColors.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.KeinAlarm_gruen;
+                    alarmButton.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.KeinAlarm_gruen;
                     break;
                 case GlockenZustaende.Stoerung:
-                    newColors.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.Stoerung_gelb;
+                    alarmButton.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.Stoerung_gelb;
                     break;
                 case GlockenZustaende.Alarm:
-                    newColors.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.Alarm_rot;
+                    alarmButton.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.Alarm_rot;
                     break;
                 case GlockenZustaende.Inaktiv:
-                    newColors.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.Deaktiviert_grau;
+                    alarmButton.m_Glocke.ColorGlocke = GlockeBitmap.GlockenFarbe.Deaktiviert_grau;
                     break;
             }//switch
         }
