@@ -42,8 +42,8 @@ namespace Ressorcen
 		{
 			AlarmEventListeEintrag currentAlarmEventListeEintrag = sender as AlarmEventListeEintrag;
 			// A direct cast, so a non-string value throws here instead of becoming null.
-			string newName = (string) e.NewValue;
-            currentAlarmEventListeEintrag.Datum.Text = newName;
+			string newText = (string) e.NewValue;
+            currentAlarmEventListeEintrag.Datum.Text = newText;
 		}
 
 		public string UhrzeitEintrag
@@ -55,8 +55,8 @@ namespace Ressorcen
 		private static void UhrzeitEintragChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			AlarmEventListeEintrag currentAlarmEventListeEintrag = sender as AlarmEventListeEintrag;
-			string newName = (string)e.NewValue;
-            currentAlarmEventListeEintrag.Uhrzeit.Text = newName;
+			string newText = (string)e.NewValue;
+            currentAlarmEventListeEintrag.Uhrzeit.Text = newText;
 		}
 
 		public string BeschreibungEintrag
@@ -68,8 +68,8 @@ namespace Ressorcen
 		private static void BeschreibungEintragChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			AlarmEventListeEintrag currentAlarmEventListeEintrag = sender as AlarmEventListeEintrag;
-			string newName = (string)e.NewValue;
-            currentAlarmEventListeEintrag.Beschreibung.Text = newName;
+			string newText = (string)e.NewValue;
+            currentAlarmEventListeEintrag.Beschreibung.Text = newText;
 		}
 
         public SystemIO.TPFEIL_EREIGNIS IconEintrag

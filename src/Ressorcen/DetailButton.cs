@@ -73,10 +73,10 @@ namespace Ressorcen
 		private static void ButtonTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DetailButton currentDetailButton = sender as DetailButton;
-			string newName = e.NewValue as string;
+			string newText = e.NewValue as string;
 			// A null value is passed through as null text; the callback assumes the sender is a
 			// DetailButton.
-			currentDetailButton.m_DetailsText.Text = newName;
+			currentDetailButton.m_DetailsText.Text = newText;
 		}
 
 		#endregion

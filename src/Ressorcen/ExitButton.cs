@@ -56,9 +56,9 @@ namespace Ressorcen
 		private static void ButtonTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			ExitButton currentExitButton = sender as ExitButton;
-			string newName = e.NewValue as string;
+			string newText = e.NewValue as string;
 			// Assumes the sender is an ExitButton; a null value clears the label text.
-			currentExitButton.m_ExitText.Text = newName;
+			currentExitButton.m_ExitText.Text = newText;
 		}
 
 
