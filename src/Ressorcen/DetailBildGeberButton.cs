@@ -17,8 +17,8 @@ namespace Ressorcen
 
         private void ZeichneBitmap()
         {
-            InfoBitmap b = new InfoBitmap();
-            this.Add(b);
+            InfoBitmap infoBitmap = new InfoBitmap();
+            this.Add(infoBitmap);
         }
     }
 }

@@ -52,9 +52,9 @@ namespace Ressorcen
          /// </summary>
          private static void MenueAuswahlCommandChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
          {
-             MenueListenEintrag ksb = sender as MenueListenEintrag;
+             MenueListenEintrag eintrag = sender as MenueListenEintrag;
              ICommand input = e.NewValue as ICommand;
-            ksb.MenueEintrag.Command = input;
+            eintrag.MenueEintrag.Command = input;
          }
   
 
@@ -67,11 +67,11 @@ namespace Ressorcen
 
          private static void BezeichnerChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
          {
-             MenueListenEintrag ksb = sender as MenueListenEintrag;
+             MenueListenEintrag eintrag = sender as MenueListenEintrag;
              // A direct cast, because the property is typed as string. A null value passes through
              // as null.
              String input = (String)e.NewValue;
-             ksb.MenueEintrag.Text = input;
+             eintrag.MenueEintrag.Text = input;
          }
 
 

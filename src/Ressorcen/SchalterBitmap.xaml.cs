@@ -200,9 +200,9 @@ namespace Ressorcen
 
         private static void SchalterZustandChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            SchalterBitmap s = (SchalterBitmap)sender;
+            SchalterBitmap schalter = (SchalterBitmap)sender;
             bool schalterZustand = (bool)e.NewValue;
-            s.SchalterZustand = schalterZustand;
+            schalter.SchalterZustand = schalterZustand;
         }//SchalterZustandChanged
 
         #endregion
