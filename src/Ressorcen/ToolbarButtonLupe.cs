@@ -18,8 +18,7 @@ namespace Ressorcen
 
         private void ZeichneBitmap()
         {
-            LupeBitmap.Zustand Zustand1 = LupeBitmap.Zustand.kein;
-            LupeBitmap LupeBitmap1 = new LupeBitmap(Zustand1, false);
+            LupeBitmap LupeBitmap1 = new LupeBitmap(LupeBitmap.Zustand.kein, false);
             Add(LupeBitmap1);
         }
     }
