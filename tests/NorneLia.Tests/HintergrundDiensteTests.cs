@@ -10,7 +10,7 @@ using Xunit;
 namespace NorneLia.Tests
 {
     /// <summary>
-    /// The connection monitor against the device stand-in and the layer (J32).
+    /// The connection monitor against the device stand-in and the layer.
     /// </summary>
     [Collection("Geraet")]
     public class VerbindungsueberwachungTests
@@ -92,8 +92,8 @@ namespace NorneLia.Tests
     }
 
     /// <summary>
-    /// The service thread of RenveniaDiensteVerwaltung (J33: the configuration change ends the activity service
-    /// from inside the cycle).
+    /// The service thread of RenveniaDiensteVerwaltung: the configuration change ends the activity service
+    /// from inside the cycle.
     /// </summary>
     public class DiensteVerwaltungTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace NorneLia.Tests
 {
     /// <summary>
-    /// The way from a controller screen's selector to the unit it shows, as ViewModelBase follows it (J19/J20).
+    /// The way from a controller screen's selector to the unit it shows, as ViewModelBase follows it.
     /// </summary>
     [Collection("Geraet")]
     public class ReglerSelektorTests : IDisposable
