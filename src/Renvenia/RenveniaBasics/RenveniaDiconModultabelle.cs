@@ -62,8 +62,7 @@ namespace Renvenia.RenveniaBasics
 		/// <exception cref="NotSupportedException">Wird geworfen wenn kein oder mehrere DiconTOUCH gefunden wurden</exception>
 		public static Uri IpAdresseDicon {
 			get {
-				// Same literal as RenveniaDiconModul.DeviceProduktcode; both must stay equal.
-				LinkedList<RenveniaModul> liste = RenveniaModultabelle.Instance.getModule(703571);
+				LinkedList<RenveniaModul> liste = RenveniaModultabelle.Instance.getModule(RenveniaDiconModul.DeviceProduktcode);
 				if (liste.Count == 1)
 				{
 					return liste.First.Value.IpAdresse;

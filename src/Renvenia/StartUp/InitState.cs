@@ -76,7 +76,7 @@ namespace Renvenia.StartUp
             }
             RenveniaModul diconTouchModul = new RenveniaModul
                                             (2,
-                                             703571,
+                                             RenveniaDiconModul.DeviceProduktcode,
                                              "",
                                              HostSourceUrl,
                                              2,

@@ -54,7 +54,7 @@ namespace Renvenia.StartUp
 
                             RenveniaModul jmo =
                                 new RenveniaModul(devAddress,
-                                              703571,
+                                              RenveniaDiconModul.DeviceProduktcode,
                                               "diconTOUCH_StartUp",
                                               ipAddress,
                                               devAddress,
