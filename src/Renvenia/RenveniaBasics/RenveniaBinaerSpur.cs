@@ -39,9 +39,8 @@ namespace Renvenia.RenveniaBasics
 				double dX=0.0;
 				bool bStatus = false;	// 1=dargestellt wird Binär EIN 0= Binär AUS
 				int iAnzahlSpurkoordinaten = SpurKoordinaten.Count;
-				// 130 matches m_GroesseRingspeicher.
-				if (iAnzahlSpurkoordinaten > 130) {
-					iAnzahlSpurkoordinaten = 130;
+				if (iAnzahlSpurkoordinaten > m_GroesseRingspeicher) {
+					iAnzahlSpurkoordinaten = m_GroesseRingspeicher;
 				}
 				for (int i=0; i < iAnzahlSpurkoordinaten; i++) {
 					dX = SpurKoordinaten[i]; 
