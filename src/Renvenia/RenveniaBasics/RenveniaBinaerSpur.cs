@@ -35,7 +35,7 @@ namespace Renvenia.RenveniaBasics
 			get
 			{
 				PointCollection retVal = new PointCollection();
-				double iY = 0.0;
+				double dY = 0.0;
 				double dX=0.0;
 				bool bStatus = false;	// 1=dargestellt wird Binär EIN 0= Binär AUS
 				int iAnzahlSpurkoordinaten = SpurKoordinaten.Count;
@@ -57,7 +57,7 @@ namespace Renvenia.RenveniaBasics
 					}	
 
 					try {
-						iY = Convert.ToDouble(i)+0.5;
+						dY = Convert.ToDouble(i)+0.5;
 					}
 					catch (FormatException) {
 						break;
@@ -65,15 +65,15 @@ namespace Renvenia.RenveniaBasics
 
   					// Each sample draws a spike out from x 0.5 to 9 (on) or 2 (off) and back, on
   					// row i+0.5, so consecutive samples join along x 0.5.
-  					retVal.Add(new Point(0.5, iY));
+  					retVal.Add(new Point(0.5, dY));
 
 					if (bStatus) {
-							retVal.Add(new Point(m_xBinaerEin, iY));
+							retVal.Add(new Point(m_xBinaerEin, dY));
 					} else {
-							retVal.Add(new Point(m_xBinaerAus, iY));
+							retVal.Add(new Point(m_xBinaerAus, dY));
 					}
 
-					retVal.Add(new Point(0.5, iY));
+					retVal.Add(new Point(0.5, dY));
 				}
 				
 
