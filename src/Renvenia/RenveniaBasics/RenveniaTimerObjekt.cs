@@ -221,9 +221,9 @@ namespace Renvenia.RenveniaBasics
         /// <summary>
         /// reicht Ereignis durch
         /// </summary>
-        /// <param name="o"></param>
         /// <param name="sender"></param>
-        void Each_TimerTick(object o, EventArgs sender)
+        /// <param name="e"></param>
+        void Each_TimerTick(object sender, EventArgs e)
         {
             if (TimerTick != null)
             {
