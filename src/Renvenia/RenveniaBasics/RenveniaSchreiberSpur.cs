@@ -70,7 +70,7 @@ namespace Renvenia.RenveniaBasics
 																		// der Doppelpunkt trennt die Speicherposition der ersten angezeigten Koordinate ab
 
 						try {
-							string str = strSpur.Substring(iPositionDesDoppelpunkt+1);
+							string strStartposition = strSpur.Substring(iPositionDesDoppelpunkt+1);
 							int i_Faktor = 1; // Faktor für ein Funktionierends und korrektes Herausschneiden des gewünschten/angezeigten Punktes der Schreiberspur
 
 							if (m_ObjectType == SpurTyp.Analog) {
@@ -83,7 +83,7 @@ namespace Renvenia.RenveniaBasics
 							// The number after ':' is divided by 4 for analog traces and by 2 for
 							// binary traces. For example, ":40" on an analog trace starts at index
 							// 10. A non-numeric value starts at 129.
-							iStartpositionInnerhalbGepufferteMesspunkte = Convert.ToInt32(str) / i_Faktor;
+							iStartpositionInnerhalbGepufferteMesspunkte = Convert.ToInt32(strStartposition) / i_Faktor;
 						}
 						catch (FormatException) { iStartpositionInnerhalbGepufferteMesspunkte = m_GroesseRingspeicher - 1; }
 
