@@ -55,9 +55,9 @@ namespace Renvenia.RenveniaBasics
         /// <returns></returns>
         private MemoryFile findFile(string fileName)
         {
-            foreach (MemoryFile obj in m_FileList)
+            foreach (MemoryFile file in m_FileList)
             {
-                if (obj.Name == fileName) return obj;
+                if (file.Name == fileName) return file;
             }
 
             return null;
