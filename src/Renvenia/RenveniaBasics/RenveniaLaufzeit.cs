@@ -76,34 +76,34 @@ namespace Renvenia.RenveniaBasics
             }
             else
             {
-                string strTimeQuantifier = "";
+                string strZeitTrennzeichen = "";
                 // The separator comes from the device configuration; when it is missing or
                 // unsupported, "-" is used.
                 try
                 {
-                    strTimeQuantifier = HandleAllgemein.UhrzeitTrennzeichen;
+                    strZeitTrennzeichen = HandleAllgemein.UhrzeitTrennzeichen;
                 }
                 catch (KonfigWertFehltInDatenbankException)
                 {
-                    strTimeQuantifier = "-";
+                    strZeitTrennzeichen = "-";
                 }
                 catch (NotSupportedException)
                 {
-                    strTimeQuantifier = "-";
+                    strZeitTrennzeichen = "-";
                 }
 
                 // Days are folded into hours so long runs are not truncated: 1 day 2 h 3 min 4 s
                 // gives "26:03:04" with ":" as separator.
-                int hl = Laufzeit.Hours + Laufzeit.Days * 24;  //Tage zu Stunden addieren
+                int hours = Laufzeit.Hours + Laufzeit.Days * 24;  //Tage zu Stunden addieren
                 int min = Laufzeit.Minutes;
                 int sec = Laufzeit.Seconds;
 
                 // D2 only pads; three-digit hours such as 123 are printed in full.
-                string strTime1 = hl.ToString("D2");
-                string strTime2 = min.ToString("D2");
-                string strTime3 = sec.ToString("D2");
+                string strStunden = hours.ToString("D2");
+                string strMinuten = min.ToString("D2");
+                string strSekunden = sec.ToString("D2");
 
-                strLaufzeit = strTime1 + strTimeQuantifier + strTime2 + strTimeQuantifier + strTime3;
+                strLaufzeit = strStunden + strZeitTrennzeichen + strMinuten + strZeitTrennzeichen + strSekunden;
             }
 
             return strLaufzeit;
