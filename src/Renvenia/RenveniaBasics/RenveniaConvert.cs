@@ -14,20 +14,20 @@ namespace Renvenia.RenveniaBasics {
 		public static string RangeUmschaltungByte(double Wert)
 		{
 			string retVal = "";
-			string buff = "";
+			string strEinheit = "";
 
 			// The thresholds are strictly greater: exactly 1024 prints "1024.0 B", and 1536 prints
 			// "1.5 kB".
 			if ( Wert > Math.Pow(1024, 2) ) {
 				Wert /= Math.Pow(1024, 2);
-				buff =   " MB";
+				strEinheit =   " MB";
 			}
 			 else if (Wert > 1024) {     
 		      Wert /= 1024;
-   			   buff = " kB";
+   			   strEinheit = " kB";
 		   }
 		   else {
-		      buff = " B";
+		      strEinheit = " B";
 		   }
 
 		   // Anzuzeigende Range wurde assotiert
@@ -39,7 +39,7 @@ namespace Renvenia.RenveniaBasics {
 			numberFormatInfo.NumberGroupSeparator = "";
 			retVal = string.Format(Wert.ToString("N", numberFormatInfo), new object[] { });
 
-      		retVal += buff;
+      		retVal += strEinheit;
 
 		   return retVal;	
 		}
