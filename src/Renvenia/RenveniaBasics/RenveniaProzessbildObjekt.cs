@@ -450,13 +450,13 @@ namespace Renvenia.RenveniaBasics
             // The decimal separator is a screen-wide setting, not per object.
             converter.DezimalTrennzeichen = HandleProzessbild.GetProzessbildDezimalTrennzeichen();
 
-            RenveniaTimeComponentT<double> tempAnalogwert = Analogwert(iObjektnummer);
+            RenveniaTimeComponentT<double> analogwert = Analogwert(iObjektnummer);
 
             // The timestamp of the read value is carried into the string so the display can still
             // detect stale data.
-            string strAnalog = (string)converter.Convert(tempAnalogwert.Inhalt, null, null, null);
+            string strAnalog = (string)converter.Convert(analogwert.Inhalt, null, null, null);
 
-            return new RenveniaTimeComponentT<string>(strAnalog, tempAnalogwert.Zeitstempel);
+            return new RenveniaTimeComponentT<string>(strAnalog, analogwert.Zeitstempel);
         }
 
 
