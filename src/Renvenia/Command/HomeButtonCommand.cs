@@ -32,7 +32,7 @@ namespace Renvenia.Command
 		/// </summary>
 		private Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO.TBedienBildReset getAktuellesBild() 
 		{
-			Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO.TBedienBildReset lSchonGefunden = Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO.TBedienBildReset._letztesBild;
+			Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO.TBedienBildReset lGefundenesBild = Extern.RenveniaDiconTouchKonfigSystemIO.SystemIO.TBedienBildReset._letztesBild;
 			bool lschonGefunden = false;
 
 			if (m_MainLayoutRoot != null)
@@ -41,7 +41,7 @@ namespace Renvenia.Command
 				{
 					if (lChildView is Renvenia.View.IFensterTyp)
 					{
-						lSchonGefunden = (lChildView as Renvenia.View.IFensterTyp).FensterTyp;
+						lGefundenesBild = (lChildView as Renvenia.View.IFensterTyp).FensterTyp;
 						lschonGefunden = true;
 						break;
 					}
@@ -49,7 +49,7 @@ namespace Renvenia.Command
 			}
 
 			if (lschonGefunden)
-				return lSchonGefunden;
+				return lGefundenesBild;
 			else
 				throw new NotSupportedException("Kein Bild im MainWindow vorhanden");
 		}
