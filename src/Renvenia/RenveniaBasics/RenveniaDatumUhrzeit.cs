@@ -17,8 +17,8 @@ namespace Renvenia.RenveniaBasics
         private const string m_RenveniaFormat = "yyyyMMddHHmmss";
 
         /// <summary>
-        /// Die Zeitbasis des Gerätes für Sekundenwerte (Historie, Datum/Uhrzeit-Werte). Der Code nennt ihr Datum
-        /// nicht; festgelegt ist hier der 01.01.2000, Gerät (bzw. sein Ersatz) und Programm müssen übereinstimmen.
+        /// Die Zeitbasis des Gerätes für Sekundenwerte (Historie, Datum/Uhrzeit-Werte): der 01.01.2000;
+        /// Gerät (bzw. sein Ersatz) und Programm müssen übereinstimmen.
         /// </summary>
         public static readonly DateTime RenveniaZeitbasis = new DateTime(2000, 1, 1, 0, 0, 0);
 
