@@ -52,7 +52,7 @@ namespace Renvenia.Command
 				foreach (System.Windows.FrameworkElement x in lListChildrenToRemove)
 					MainLayoutRoot.Children.Remove(x);
 			}
-			(Renvenia.Model.ModelVerwaltung.instance as Renvenia.Model.ModelVerwaltung).clearModelQueue();
+			Renvenia.Model.ModelVerwaltung.instance.clearModelQueue();
 		}
 
 
